@@ -1,0 +1,21 @@
+using DevExpress.XtraReports.UI;
+using Model;
+using UI.CustomControl;
+using UI.Reports.Helpers;
+using BelviFen.Entities;
+using ZKFinger.SplashScreen;
+using BelviFen.Entities.HR;
+
+namespace UI.Reports
+{
+    /// <summary>
+    /// Bundles the inputs of one payroll calculation; every property is settable and none is
+    /// checked, so callers must fill all three.
+    /// </summary>
+    public class PayParams
+    {
+        public BelviFen.Entities.HR.Employee emp { get; set; }
+        public BelviFen.UI.PayAlgorithm.Algorithm.CalculateType type { get; set; }
+        public Filter2Class filter { get; set; }
+    }
+}
