@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using System.IO;
+using Mono.Data.Sqlite;
+
+namespace BelviFen.DAL
+{
+    /// <summary>
+    /// The program's database: one SQLite file, made from Database/schema.sql when it is missing.
+    /// Every statement takes its values as parameters @p0, @p1, ... in the order given.
+    /// </summary>
+    public static class SqliteHelper
+    {
+        public static string DatabaseFile { get; private set; }
+
+        public static void Open(string file, string schemaFile)
+        {
+            DatabaseFile = Path.GetFullPath(file);
+            if (!File.Exists(DatabaseFile))
+            {
+                SqliteConnection.CreateFile(DatabaseFile);
+                ExecuteNonQuery(File.ReadAllText(schemaFile));
+            }
+        }
+
+        private static SqliteConnection Connect()
+        {
+            SqliteConnection conn = new SqliteConnection("Data Source=" + DatabaseFile + ";Version=3;");
+            conn.Open();
+            return conn;
+        }
+
+        private static SqliteCommand Command(SqliteConnection conn, string sql, object[] args)
+        {
+            SqliteCommand cmd = new SqliteCommand(sql, conn);
+            for (int i = 0; i < args.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
+            return cmd;
+        }
+
+        public static int ExecuteNonQuery(string sql, params object[] args)
+        {
+            using (SqliteConnection conn = Connect())
+            using (SqliteCommand cmd = Command(conn, sql, args))
+                return cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>Runs an INSERT and returns the new row's id.</summary>
+        public static int Insert(string sql, params object[] args)
+        {
+            using (SqliteConnection conn = Connect())
+            using (SqliteCommand cmd = Command(conn, sql + "; SELECT last_insert_rowid();", args))
+                return Convert.ToInt32(cmd.ExecuteScalar());
+        }
+
+        public static object ExecuteScalar(string sql, params object[] args)
+        {
+            using (SqliteConnection conn = Connect())
+            using (SqliteCommand cmd = Command(conn, sql, args))
+                return cmd.ExecuteScalar();
+        }
+
+        public static DataTable Query(string sql, params object[] args)
+        {
+            using (SqliteConnection conn = Connect())
+            using (SqliteCommand cmd = Command(conn, sql, args))
+            using (SqliteDataAdapter da = new SqliteDataAdapter(cmd))
+            {
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+        }
+    }
+}
