@@ -259,13 +259,13 @@ public class HttpHelper
     {
         // The boundary comes from the current tick count in hex, so it differs on each call.
         string boundary = "------" + DateTime.Now.Ticks.ToString("x");
-        byte[] beginBoundary = Encoding.ASCII.GetBytes("--" + boundary + "\r\n");
+        byte[] beginBoundary = Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
         // The trailing "--" marks the end of the multipart body.
         byte[] endBoundary = Encoding.ASCII.GetBytes("\r\n--" + boundary + "--");
         // Each field part starts with CRLF and a delimiter, and that CRLF also ends the content of
         // the part before it.
         string stringHeaderTemplate = "\r\n--" + boundary +
-            "\r\nContent-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
+            "\r\nContent-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}";
         // The leading delimiter is written separately as beginBoundary. filename carries the path
         // exactly as passed in.
         string fileHeaderTemplate =

@@ -36,9 +36,8 @@ namespace UI.Reports
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
-        public static string GetReportDateTimeString(DateTime dt)
+        public static string GetReportDateTimeString(this DateTime dt)
         {
-            // Not an extension method, so call it as DateTimeExtend.GetReportDateTimeString(dt).
             // Date and time are joined by one space.
             return string.Format("{0} {1}", GetReportDateString(dt), GetReportTimeString(dt));
         }

@@ -10,7 +10,7 @@ using BelviFen.Entities.Report;
 
 namespace UI.Reports
 {
-    public class FormEditCardEntity : BelviFen.UI.Base.FrmBase
+    public class FormEditCardEntity : ServiceHelper.FrmBase
     {
         public FormEditCardEntity()
         {

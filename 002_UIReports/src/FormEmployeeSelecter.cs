@@ -15,7 +15,7 @@ namespace UI.Reports
     /// mode, which adds a group list on the left and a toolbar for adding, saving and deleting
     /// named groups.
     /// </summary>
-    public class FormEmployeeSelecter : FrmBase
+    public class FormEmployeeSelecter : ServiceHelper.FrmBase
     {
         #region Constructors
 
@@ -495,8 +495,8 @@ namespace UI.Reports
             this.btnConventModel = new DevExpress.XtraEditors.SimpleButton();
             this.pnlGroupBtn = new System.Windows.Forms.Panel();
             this.pnlLine = new DevExpress.XtraEditors.PanelControl();
-            this.btnCancel = new BelviFen.ZKControl.SimpleButton();
-            this.btnConfirm = new BelviFen.ZKControl.SimpleButton();
+            this.btnCancel = new BelviFen.UI.Base.SimpleButton();
+            this.btnConfirm = new BelviFen.UI.Base.SimpleButton();
             this.pnlGroupContent = new System.Windows.Forms.Panel();
             this.lblGroupName = new DevExpress.XtraEditors.LabelControl();
             this.txtGroupName = new DevExpress.XtraEditors.TextEdit();

@@ -19,7 +19,7 @@ namespace UI.Reports
     /// header heights, and the checked, ordered column list. The caller passes the template in with
     /// ShowDialog(TableReport) and reads it back from Report after OK.
     /// </summary>
-    public class FrmModifyReport : FrmBase
+    public class FrmModifyReport : ServiceHelper.FrmBase
     {
         /// <summary>获取参数对象</summary>
         public TableReport Report

@@ -1,9 +1,5 @@
 using DevExpress.XtraReports.UI;
-using Model;
-using UI.CustomControl;
-using UI.Reports.Helpers;
 using BelviFen.Entities;
-using ZKFinger.SplashScreen;
 using BelviFen.Entities.HR;
 
 namespace UI.Reports

@@ -623,7 +623,7 @@ namespace UI.Reports
             TotalPay.DataBindings.Add("Text", data, "NetPay");
 
             PageTitle.Text = DisplayName;
-            PageDateTime.Text = crm.GetString("TipPageDateTime", "") + ReportDateTimeFormat.GetReportDateTimeString(DateTime.Now);
+            PageDateTime.Text = crm.GetString("TipPageDateTime", "") + DateTimeExtend.GetReportDateTimeString(DateTime.Now);
 
             PageInfo.Format = crm.GetString("TipPageInfo", "");
 

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using UI.Reports.Class;
 
 namespace UI.Reports
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using BelviFen.BLL.Payroll;
-using BelviFen.BLL.Attendance.Report;
 
 namespace UI.Reports
 {

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelviFen.Global.Core;
 using BelviFen.Global.Utilities;
-using BelviFen.BLL.Report.Scheduling;
 using BelviFen.BLL.System;
-using BelviFen.BLL.Report.Attendance;
 
 namespace UI.Reports
 {

@@ -121,6 +121,7 @@ namespace UI.Reports
             if (ci != null)
             {
                 cis.Remove(ci);
+                SetSelectItems(cis);
             }
         }
 
@@ -129,7 +130,7 @@ namespace UI.Reports
             var ci = cis.Find(item => item.@object is Group && (item.@object as Group).id == group.id);
             if (ci != null)
             {
-                ci = new ComboxItem(group.id, group);
+                ci.@object = group;
 
             }
         }
@@ -138,6 +139,7 @@ namespace UI.Reports
         {
             ComboxItem ci = new ComboxItem(group.id, group);
             cis.Add(ci);
+            SetSelectItems(cis);
             SelectedItem = ci;
         }
 

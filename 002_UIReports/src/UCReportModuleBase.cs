@@ -22,7 +22,6 @@ using DevExpress.XtraEditors.Controls;
 using BelviFen.UI.Base;
 using BelviFen.BLL.Payroll;
 using BelviFen.Entities.Payroll;
-using DevExpress.XtraReports.Parameters;
 
 namespace UI.Reports
 {
@@ -282,7 +281,7 @@ namespace UI.Reports
         {
             //初始化ComBox1里的值
             DSource1.Clear();
-            foreach (ReportDataSource rds in Enum.GetValues(typeof(ReportDataSource)))
+            foreach (ReportDataSource rds in Enum.GetValues(typeof(ReportDataSource)).Cast<ReportDataSource>().Distinct())
             {
                 ComboxItem item = null;
                 switch (MenuType)
@@ -449,7 +448,7 @@ namespace UI.Reports
             string cmpName = string.Empty;
             bool hasLogo = false;
             Image Logo = null;
-            Company cmp = CompanyLogo.Get(out cmpName, out Logo, out hasLogo);
+            Company cmp = BelviFen.Global.Utilities.CompanyLogo.Get(ref cmpName, ref Logo, ref hasLogo);
 
             // A null is stored when the company has no logo, so reports never show a stale image.
             dr.SetDataRowValue("CompanyLogo", hasLogo ? Logo : null);

@@ -17,7 +17,6 @@ using BelviFen.BLL.Payroll;
 using BelviFen.BLL.Report;
 using BelviFen.BLL.System;
 using BelviFen.BLL.Terminal;
-using BelviFen.Entities.Attendance.Collect;
 using BelviFen.Entities.Report;
 using BelviFen.Entities.Report.Dynamic;
 using BelviFen.Global.Core;
@@ -100,7 +99,7 @@ namespace UI.Reports
             uc2.SetEmpGroups(new List<KeyValuePair<Algorithm.CalculateType, string>>(new KeyValuePair<Algorithm.CalculateType, string>[]{
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Hourly,GetText("Hourly")),
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Weekly,GetText("Weekly")),
-                    new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Beweekly,GetText("Beweekly")),
+                    new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Biweekly,GetText("Beweekly")),
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Semimonthly,GetText("Semimonthly")),
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Monthly,GetText("Monthly")),
                 }));
@@ -776,10 +775,10 @@ namespace UI.Reports
                 }
                 ProgressIncrement((int)(ProgressMaximumValue * rate * pe.Rate));
             };
-            // Unless the card's DType is DType.自定义, the card's From and To overwrite the filter's
+            // Unless the card's DType is DateType.None, the card's From and To overwrite the filter's
             // dates, and the filter object itself is changed.
-            filter.DateFrom = card.DType == DType.自定义 ? filter.DateFrom : card.From;
-            filter.DateTo = card.DType == DType.自定义 ? filter.DateTo : card.To;
+            filter.DateFrom = card.DType == DateType.None ? filter.DateFrom : card.From;
+            filter.DateTo = card.DType == DateType.None ? filter.DateTo : card.To;
 
             Algorithm.CalculateType pt = ((Filter2Class)((object)filter)).PeriodType;
             DataTable dt11 = rp.GetReportData(((Filter2Class)((object)filter)), pt, new Action<PayParams>(((UCReportFilter2)(object)ucReportFilter).CallBack));

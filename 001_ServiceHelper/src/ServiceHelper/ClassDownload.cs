@@ -87,7 +87,9 @@ namespace ServiceHelper
             string[] a = fpath.Split('/');
             if (a.Length < 2) return -2;
             //下载
-            if (HttpWebRequest.Create(fpath).GetResponse().ContentLength > 0)
+            long length;
+            using (WebResponse probe = HttpWebRequest.Create(fpath).GetResponse()) length = probe.ContentLength;
+            if (length > 0)
             {
                 if (String.IsNullOrWhiteSpace(fname)) {
                     // Relative to the current directory; a path ending in /setup.zip saves as

@@ -80,13 +80,13 @@ namespace ServiceHelper
         public void DownloadFileAsyncWithTimeout(Uri address, string fileName, object userToken)
         {
             _userToken = userToken;
-            DownloadFileAsync(address, fileName, userToken);
             t = new TimeOverTimer();
             t.TimeOver += new EventHandler(t_TimeOver);
             t.Interval = 100;
             t.Timeout = timeOut;
             t.AutoReset = true;
             t.Start();
+            DownloadFileAsync(address, fileName, userToken);
         }
 
         void t_TimeOver(object sender, EventArgs e)

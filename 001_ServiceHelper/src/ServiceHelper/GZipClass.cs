@@ -20,10 +20,13 @@ namespace ServiceHelper
             GZipOutputStream gZIPOutputStream = new GZipOutputStream(output);
             gZIPOutputStream.SetLevel(9);
 
+            gZIPOutputStream.IsStreamOwner = false;
             TarOutputStream tarOutputStream = new TarOutputStream(gZIPOutputStream);
             tarOutputStream.PutNextEntry(entry);
+            using (FileStream fileStream = File.OpenRead(fileName)) fileStream.CopyTo(tarOutputStream);
             tarOutputStream.CloseEntry();
             tarOutputStream.Dispose();
+            output.Position = 0;
 
             return 0;
 

@@ -40,8 +40,8 @@ namespace UI.Reports.Languages
             }
 
 
-            // For culture "de-DE" this gives StartupPath\Resources\ReportResource_de-DE.resx.
-            string path = string.Format("{0}\\Resources\\{1}",
+            // For culture "de-DE" this gives StartupPath/Resources/ReportResource_de-DE.resx.
+            string path = string.Format("{0}/Resources/{1}",
                                       Application.StartupPath,
                                       string.Format("{0}.resx", "ReportResource_" + cultureName));
             if (!File.Exists(path))

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using BelviFen.DAL;
+
+namespace BelviFen.BLL.Attendance
+{
+    /// <summary>
+    /// Shared pieces of the attendance queries: the employee id lists the reports pass as text,
+    /// the stored date texts, and the tables handed to the reports with their column types.
+    /// Dates are stored as "yyyy-MM-dd", moments as "yyyy-MM-dd HH:mm:ss", times of day as "HH:mm".
+    /// </summary>
+    internal static class AttQuery
+    {
+        public const string DateFormat = "yyyy-MM-dd";
+        public const string DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
+        /// <summary>The day that times of day (timetables, breaks) are placed on.</summary>
+        public static readonly DateTime TimeBase = new DateTime(1900, 1, 1);
+
+        /// <summary>"3,7" gives 3 and 7; "-1", "" and other non-ids give nothing.</summary>
+        public static List<int> ParseIds(string ids)
+        {
+            List<int> ret = new List<int>();
+            foreach (string s in (ids ?? "").Split(','))
+            {
+                int id;
+                if (int.TryParse(s.Trim(), out id) && id > 0)
+                {
+                    ret.Add(id);
+                }
+            }
+            return ret;
+        }
+
+        /// <summary>Adds the ids to args and returns "(@pN,@pN+1,...)" for an IN clause.</summary>
+        public static string InList(IEnumerable<int> ids, List<object> args)
+        {
+            List<string> names = new List<string>();
+            foreach (int id in ids)
+            {
+                names.Add("@p" + args.Count);
+                args.Add(id);
+            }
+            return "(" + string.Join(",", names) + ")";
+        }
+
+        public static string Day(DateTime dt)
+        {
+            return dt.ToString(DateFormat, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Reads a stored date, moment or time of day; empty gives null.</summary>
+        public static DateTime? Parse(object value)
+        {
+            string s = value == null || value is DBNull ? "" : value.ToString().Trim();
+            if (s.Length == 0)
+            {
+                return null;
+            }
+            if (s.Length <= 8)
+            {
+                return TimeBase + TimeSpan.Parse(s, CultureInfo.InvariantCulture);
+            }
+            return DateTime.ParseExact(s, new string[] { DateTimeFormat, "yyyy-MM-dd HH:mm", DateFormat }, CultureInfo.InvariantCulture, DateTimeStyles.None);
+        }
+
+        /// <summary>
+        /// Runs the query and returns a table with the given columns only, filled by name. A column
+        /// spec is "name" (text), "name:int" (Int32), "name:decimal", or "name:date" (the stored
+        /// text plus a typed "nameDateTime" companion). No rows still gives all the columns.
+        /// </summary>
+        public static DataTable Table(string sql, List<object> args, params string[] specs)
+        {
+            DataTable ret = NewTable(specs);
+            if (sql == null)
+            {
+                return ret;
+            }
+            foreach (DataRow src in SqliteHelper.Query(sql, args.ToArray()).Rows)
+            {
+                DataRow dr = ret.NewRow();
+                foreach (string spec in specs)
+                {
+                    string[] p = spec.Split(':');
+                    object v = src[p[0]];
+                    if (v is DBNull)
+                    {
+                        continue;
+                    }
+                    switch (p.Length > 1 ? p[1] : "")
+                    {
+                        case "int":
+                            dr[p[0]] = Convert.ToInt32(v, CultureInfo.InvariantCulture);
+                            break;
+                        case "decimal":
+                            dr[p[0]] = Convert.ToDecimal(v, CultureInfo.InvariantCulture);
+                            break;
+                        case "date":
+                            dr[p[0]] = v.ToString();
+                            dr[p[0] + "DateTime"] = Parse(v).Value;
+                            break;
+                        default:
+                            dr[p[0]] = v.ToString();
+                            break;
+                    }
+                }
+                ret.Rows.Add(dr);
+            }
+            return ret;
+        }
+
+        public static DataTable NewTable(params string[] specs)
+        {
+            DataTable ret = new DataTable();
+            foreach (string spec in specs)
+            {
+                string[] p = spec.Split(':');
+                switch (p.Length > 1 ? p[1] : "")
+                {
+                    case "int":
+                        ret.Columns.Add(p[0], typeof(int));
+                        break;
+                    case "decimal":
+                        ret.Columns.Add(p[0], typeof(decimal));
+                        break;
+                    case "date":
+                        ret.Columns.Add(p[0], typeof(string));
+                        ret.Columns.Add(p[0] + "DateTime", typeof(DateTime));
+                        break;
+                    default:
+                        ret.Columns.Add(p[0], typeof(string));
+                        break;
+                }
+            }
+            return ret;
+        }
+    }
+}
