@@ -1498,7 +1498,7 @@ namespace UI.Reports
                             if (absentdt.Columns.Contains("timetable_endDateTime") && dr["timetable_endDateTime"] != null && !(dr["timetable_endDateTime"] is DBNull))
                             {
                                 DateTime dt = (DateTime)dr["timetable_endDateTime"];
-                                dr["timetable_end"] = GetDateString(dt);
+                                dr["timetable_end"] = GetTimeString(dt);
                             }
                             // A named timetable found in the flexible list is described by that
                             // entry. Otherwise the text is built as name(start-end) from the row's
@@ -1797,7 +1797,7 @@ namespace UI.Reports
                             if (workTimedt.Columns.Contains("timetable_endDateTime") && dr["timetable_endDateTime"] != null && !(dr["timetable_endDateTime"] is DBNull))
                             {
                                 DateTime dt = (DateTime)dr["timetable_endDateTime"];
-                                dr["timetable_end"] = GetDateString(dt);
+                                dr["timetable_end"] = GetTimeString(dt);
                             }
                             if (dr["timetable_name"].ToString() != string.Empty)
                             {

@@ -25,6 +25,7 @@ namespace BelviFen.ZKControl
             txtSearch.Visible = false;
             txtSearch.TextChanged += txtSearch_TextChanged;
             tree.Dock = DockStyle.Fill;
+            tree.HideSelection = false;
             tree.AfterCheck += tree_AfterCheck;
             this.Controls.Add(tree);
             this.Controls.Add(txtSearch);
