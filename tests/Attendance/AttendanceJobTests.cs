@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using UI.Reports;
 using Xunit;
 using static Tests.ServiceHelper.Dialogs;
+using static Tests.Reports.MainWindow;
 
 namespace Tests.Attendance
 {
@@ -38,30 +39,8 @@ namespace Tests.Attendance
 
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
+            CloseForms();
             Environment.CurrentDirectory = cwd;
-        }
-
-        private static UCReportModuleBase OpenModule()
-        {
-            Form main = Program.MainForm();
-            main.Show();
-            TabControl tabs = (TabControl)main.Controls[0];
-            tabs.SelectedIndex = 1;
-            Application.DoEvents();
-            return (UCReportModuleBase)tabs.TabPages[1].Controls[0];
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null)
-                    return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(field);
         }
 
         private static object Call(object owner, string method, params object[] args)
@@ -94,7 +73,7 @@ namespace Tests.Attendance
         [Fact]
         public void OpenAttendanceTab_RightsFilterTemplateTypesAndSources()
         {
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(1);
             Assert.IsType<UCReportModuleAtt>(m);
             Assert.True(Get<Control>(m, "btnAddTemplate1").Enabled);
             Assert.Single(All(m).OfType<UCReportFilter1>());
@@ -107,7 +86,7 @@ namespace Tests.Attendance
             int hr = SqliteHelper.Insert("INSERT INTO users (user_name) VALUES ('hr')");
             SqliteHelper.ExecuteNonQuery("INSERT INTO user_rights (user_id, menu, action) VALUES (@p0, 'REPORTEMP', 'Update')", hr);
             LoginManagement.Login("hr");
-            Assert.False(Get<Control>(OpenModule(), "btnAddTemplate1").Enabled);
+            Assert.False(Get<Control>(OpenModule(1), "btnAddTemplate1").Enabled);
         }
 
         [Fact]
@@ -115,7 +94,7 @@ namespace Tests.Attendance
         {
             foreach (int source in Enumerable.Range(200, 13))
                 new CardEntityBLL().CreateEntity(Card(source, DateType.Custom));
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(1);
             DataTable[] t = Get<UCReportCards>(m, "ucReportCards1").Controls.OfType<UCReportCard>().Select(View).ToArray();
             Assert.Equal("18: Bob Ray 2026-11-05 08:00 Project A Manual", Row(t[0], 10, "emp_Name", "punch_time", "workcode", "punch_type"));
             Assert.Equal("2: 2 1780 4 20", Row(t[1], 1, "emp_pin", "SS_3", "SC_3", "SS_7"));
@@ -160,7 +139,7 @@ namespace Tests.Attendance
         [Fact]
         public void DynamicTableReports_CreateModifyDelete_ListedByType_ViewedWithSumsAndCounts()
         {
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(1);
             ComboBox source = Get<ComboBox>(m, "comDBSource2");
             Func<int, IEnumerable<string>> listed = i => { source.SelectedIndex = i; return ((IEnumerable<BaseReport>)Get<DevExpress.XtraGrid.GridControl>(m, "dGCDynamicTemplates").DataSource).Select(x => x.reportName); };
             Drive(Modify("Sums", 0, "Worked Total", "Late In Count"));
@@ -180,7 +159,7 @@ namespace Tests.Attendance
             TableReport sums = new ReportEntityBLL().GetAll().Single();
             Assert.Equal("Sums/Attendance", sums.reportName + "/" + sums.reportType);
             new CardEntityBLL().CreateEntity(Card(201, DateType.Custom, sums.id));
-            DataTable dt = View(Get<UCReportCards>(OpenModule(), "ucReportCards1").Controls.OfType<UCReportCard>().Single());
+            DataTable dt = View(Get<UCReportCards>(OpenModule(1), "ucReportCards1").Controls.OfType<UCReportCard>().Single());
             Assert.Equal(new[] { "emp_pin", "emp_Name", "dept_name", "SS_3", "SC_7" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("2: 2 Bob Ray 29:40 1", Row(dt, 1, "emp_pin", "emp_Name", "SS_3", "SC_7"));
 
@@ -196,7 +175,7 @@ namespace Tests.Attendance
         public void ViewWithNoDataForTheDates_ShowsTheNoDataMessage()
         {
             new CardEntityBLL().CreateEntity(Card(200, DateType.None));
-            UCReportCard card = Get<UCReportCards>(OpenModule(), "ucReportCards1").Controls.OfType<UCReportCard>().Single();
+            UCReportCard card = Get<UCReportCards>(OpenModule(1), "ucReportCards1").Controls.OfType<UCReportCard>().Single();
             bool shown = false;
             Drive(WhenMessageBox(f => { shown = true; f.DialogResult = DialogResult.OK; }));
             // The filter's dates are today's, on which nobody punched.

@@ -21,6 +21,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using UI.Reports;
 using Xunit;
 using static Tests.ServiceHelper.Dialogs;
+using static Tests.Reports.MainWindow;
 using CalcType = BelviFen.UI.PayAlgorithm.Algorithm.CalculateType;
 
 namespace Tests.Payroll
@@ -44,30 +45,8 @@ namespace Tests.Payroll
 
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
+            CloseForms();
             Directory.SetCurrentDirectory(cwd);
-        }
-
-        private static UCReportModuleBase OpenModule()
-        {
-            Form main = Program.MainForm();
-            main.Show();
-            TabControl tabs = (TabControl)main.Controls[0];
-            tabs.SelectedIndex = 2;
-            Application.DoEvents();
-            return (UCReportModuleBase)tabs.TabPages[2].Controls[0];
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null)
-                    return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(field);
         }
 
         /// <summary>Chooses the pay group, checks the listed employees and returns their pins.</summary>
@@ -108,7 +87,7 @@ namespace Tests.Payroll
         [Fact]
         public void OpenPayrollTab_ListsTheGroupsTheFixedSourcesAndThePayReportCard()
         {
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(2);
             Assert.True(Get<Control>(m, "btnAddTemplate1").Enabled);
             Assert.Equal(new[] { "StatisticItems", "PayRecords", "PayRecordDetails" }, Get<ComboBox>(m, "comDBSource1").Items.Cast<ComboxItem>().Select(i => i.Description));
             Assert.Equal(new[] { "Pay Formulas" }, ((IEnumerable<BelviFen.Entities.Report.Fixed.RepTemplate>)Get<GridControl>(m, "dGCFixedTemplates").DataSource).Select(t => t.Name));
@@ -121,7 +100,7 @@ namespace Tests.Payroll
         [Fact]
         public void Filter_GroupsListTheirEmployees_PickersShowPeriods_GetFilterReturnsTheChoice()
         {
-            UCReportFilter2 filter = Get<UCReportFilter2>(OpenModule(), "ucReportFilter");
+            UCReportFilter2 filter = Get<UCReportFilter2>(OpenModule(2), "ucReportFilter");
             // Dana has no setting of her own: her department's parent makes her monthly; Finn's own
             // semimonthly setting wins over his department's monthly one.
             Assert.Equal("105|103|106|104|101,102", string.Join("|", new[] { CalcType.Hourly, CalcType.Weekly, CalcType.Biweekly, CalcType.Semimonthly, CalcType.Monthly }.Select(g => Choose(filter, g))));
@@ -143,7 +122,7 @@ namespace Tests.Payroll
         [Fact]
         public void CallBack_SetsEachEmployeesOwnPayPeriodFromTheSalarySetting()
         {
-            UCReportFilter2 filter = Get<UCReportFilter2>(OpenModule(), "ucReportFilter");
+            UCReportFilter2 filter = Get<UCReportFilter2>(OpenModule(2), "ucReportFilter");
             List<Employee> emps = new EmployeeBLL().GetAllEmployee(true);
             Func<string, CalcType, int, string> period = (pin, type, p) =>
             {
@@ -168,7 +147,7 @@ namespace Tests.Payroll
             Card("Formulas", ReportDataSource.StatisticItems, TemplateMode.Fixed);
             Card("Records", ReportDataSource.PayRecords, TemplateMode.Fixed);
             Card("Details", ReportDataSource.PayRecordDetails, TemplateMode.Fixed);
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(2);
             UCReportFilter2 filter = Get<UCReportFilter2>(m, "ucReportFilter");
 
             DataTable formulas = View(m, "Formulas");
@@ -193,7 +172,7 @@ namespace Tests.Payroll
         public void PayReportCard_GroupsByDepartmentAndEmployee_OrSaysThereIsNoData()
         {
             Card("Pay Report", ReportDataSource.PayRecords, TemplateMode.DynamicCard);
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(2);
             UCReportFilter2 filter = Get<UCReportFilter2>(m, "ucReportFilter");
             Choose(filter, CalcType.Monthly);
             Period(filter, "numMonthlyYear", "comMonthly", 11);
@@ -213,7 +192,7 @@ namespace Tests.Payroll
         {
             Card("Kept", ReportDataSource.PayRecordDetails, TemplateMode.Fixed);
             Card("Own", ReportDataSource.PayRecordDetails, TemplateMode.Fixed, DateType.Custom);
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(2);
             Choose(Get<UCReportFilter2>(m, "ucReportFilter"), CalcType.Hourly);
             // The filter shows today; only the card's own 2 .. 8 November holds Gia's record.
             Assert.Equal(3, View(m, "Own").Rows.Count);

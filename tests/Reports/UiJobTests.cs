@@ -24,6 +24,7 @@ using DevExpress.XtraReports.UserDesigner;
 using UI.Reports;
 using Xunit;
 using static Tests.ServiceHelper.Dialogs;
+using static Tests.Reports.MainWindow;
 
 namespace Tests.Reports
 {
@@ -61,28 +62,8 @@ namespace Tests.Reports
 
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
+            CloseForms();
             Directory.SetCurrentDirectory(cwd);
-        }
-
-        private static UCReportModuleBase OpenModule()
-        {
-            Form main = Program.MainForm();
-            main.Show();
-            Application.DoEvents();
-            return (UCReportModuleBase)((TabControl)main.Controls[0]).TabPages[0].Controls[0];
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null)
-                    return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(field);
         }
 
         private static void Raise(Control c, string method, EventArgs e)
@@ -113,7 +94,7 @@ namespace Tests.Reports
         public void OpenHrModule_RightsEnableTheButtons_ListsTheSourceAndCards_FillsTheSpecialRow()
         {
             new CardEntityBLL().CreateEntity(Card("Staff"));
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(0);
             string[] buttons = { "btnAddTemplate1", "btnDesignTemplate1", "btnDeleteTemplate1" };
             Assert.All(buttons, b => Assert.True(Get<Control>(m, b).Enabled));
             Assert.Equal(new[] { "Employee Report" }, Get<ComboBox>(m, "comDBSource1").Items.Cast<ComboxItem>().Select(i => i.Description));
@@ -124,14 +105,14 @@ namespace Tests.Reports
             int viewer = SqliteHelper.Insert("INSERT INTO users (user_name) VALUES ('viewer')");
             SqliteHelper.ExecuteNonQuery("INSERT INTO user_rights (user_id, menu, action) VALUES (@p0, 'REPORTEMP', 'View')", viewer);
             LoginManagement.Login("viewer");
-            m = OpenModule();
+            m = OpenModule(0);
             Assert.All(buttons, b => Assert.False(Get<Control>(m, b).Enabled));
         }
 
         [Fact]
         public void FixedTemplates_AddDesignDeleteSaved_DesignAndResetEmbedded()
         {
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(0);
             GridView view = Get<GridView>(m, "dGVFixedTemplate1");
             Func<IEnumerable<string>> rows = () => ((IEnumerable<BelviFen.Entities.Report.Fixed.RepTemplate>)Get<DevExpress.XtraGrid.GridControl>(m, "dGCFixedTemplates").DataSource).Select(t => t.Name + "/" + t.TemplateType);
             Func<IEnumerable<string>> saved = () => new RepTemplateBLL().GetEntities(ReportDataSource.ReportEmp).Select(t => t.Name);
@@ -167,7 +148,7 @@ namespace Tests.Reports
         [Fact]
         public void QuickCards_AddEditRenameDesignRemove_KeptAcrossARestart()
         {
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(0);
             CardEntityBLL bll = new CardEntityBLL();
             Drive(When<FormEditCardEntity>(f =>
             {
@@ -198,16 +179,16 @@ namespace Tests.Reports
             Click(Get<Control>(card, "btnPicLeftTopEx"));
             Assert.True(designed);
 
-            Assert.Equal(new[] { "Roster" }, Get<UCReportCards>(OpenModule(), "ucReportCards1").BindSource.Select(q => q.Title));
+            Assert.Equal(new[] { "Roster" }, Get<UCReportCards>(OpenModule(0), "ucReportCards1").BindSource.Select(q => q.Title));
             Click(Get<Control>(card, "btnPicRightTop"));
             Assert.Empty(bll.GetListBySourceType(100, 199));
-            Assert.Empty(Get<UCReportCards>(OpenModule(), "ucReportCards1").BindSource);
+            Assert.Empty(Get<UCReportCards>(OpenModule(0), "ucReportCards1").BindSource);
         }
 
         [Fact]
         public void SelectEmployees_AllCustomAndGroups_AddRenameDeleteAGroupThenChooseIt()
         {
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(0);
             UCReportFilter1 filter = All(m).OfType<UCReportFilter1>().Single();
             ComboBoxEdit combo = Get<ComboBoxEdit>(filter, "cmbEmployeeGroup");
             Assert.Equal(new[] { "All", "Custom", "Old group" }, combo.Properties.Items.Cast<ComboxItem>().Select(i => i.Description));
@@ -264,7 +245,7 @@ namespace Tests.Reports
             try
             {
                 new CardEntityBLL().CreateEntity(Card("Staff"));
-                UCReportModuleBase m = OpenModule();
+                UCReportModuleBase m = OpenModule(0);
                 UCReportCard card = Get<UCReportCards>(m, "ucReportCards1").Controls.OfType<UCReportCard>().Single();
                 Click(Get<Control>(card, "picReportImage"));
                 Form preview = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "ReportPreviewForm");
@@ -283,7 +264,7 @@ namespace Tests.Reports
         [Fact]
         public void Texts_ScreensShowEnglish_PreviewTextsComeFromTheResxBesideTheProgram()
         {
-            UCReportModuleBase m = OpenModule();
+            UCReportModuleBase m = OpenModule(0);
             UCReportFilter1 filter = All(m).OfType<UCReportFilter1>().Single();
             Assert.Equal("Data Source|Select Employees|From|To|All", string.Join("|", Get<Label>(m, "labDataSourceFixed").Text, filter.Button1Text, filter.Label1Text, filter.Label2Text, Get<ComboBoxEdit>(filter, "cmbEmployeeGroup").Text));
             Assert.Equal("Report Preview", DevExpress.Utils.Localization.XtraLocalizer<PreviewStringId>.Active.GetLocalizedString(PreviewStringId.PreviewForm_Caption));
