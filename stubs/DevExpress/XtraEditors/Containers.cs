@@ -45,6 +45,8 @@ namespace DevExpress.XtraEditors
         public bool AllowTouchScroll { get; set; }
         public ContentAlignment ContentImageAlignment { get; set; }
         public bool UseDisabledStatePainter { get; set; }
+        // Looks-only here: WinForms on Mono shrinks an auto-sized panel around a docked child to nothing.
+        public override bool AutoSize { get; set; }
 
         public void BeginInit() { }
 
