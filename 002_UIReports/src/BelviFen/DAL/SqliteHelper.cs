@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -58,6 +59,31 @@ namespace BelviFen.DAL
             using (SqliteConnection conn = Connect())
             using (SqliteCommand cmd = Command(conn, sql, args))
                 return cmd.ExecuteScalar();
+        }
+
+        /// <summary>"3,7" gives 3 and 7; "-1", "" and other non-ids give nothing.</summary>
+        public static List<int> ParseIds(string ids)
+        {
+            List<int> ret = new List<int>();
+            foreach (string s in (ids ?? "").Split(','))
+            {
+                int id;
+                if (int.TryParse(s.Trim(), out id) && id > 0)
+                    ret.Add(id);
+            }
+            return ret;
+        }
+
+        /// <summary>Adds the values to args and returns "(@pN,@pN+1,...)" for an IN clause.</summary>
+        public static string InList<T>(IEnumerable<T> values, List<object> args)
+        {
+            List<string> names = new List<string>();
+            foreach (T value in values)
+            {
+                names.Add("@p" + args.Count);
+                args.Add(value);
+            }
+            return "(" + string.Join(",", names) + ")";
         }
 
         public static DataTable Query(string sql, params object[] args)

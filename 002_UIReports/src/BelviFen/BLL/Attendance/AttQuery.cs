@@ -7,8 +7,7 @@ using BelviFen.DAL;
 namespace BelviFen.BLL.Attendance
 {
     /// <summary>
-    /// Shared pieces of the attendance queries: the employee id lists the reports pass as text,
-    /// the stored date texts, and the tables handed to the reports with their column types.
+    /// Shared pieces of the attendance queries: the stored date texts, and the tables handed to the reports with their column types.
     /// Dates are stored as "yyyy-MM-dd", moments as "yyyy-MM-dd HH:mm:ss", times of day as "HH:mm".
     /// </summary>
     internal static class AttQuery
@@ -17,33 +16,6 @@ namespace BelviFen.BLL.Attendance
         public const string DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
         /// <summary>The day that times of day (timetables, breaks) are placed on.</summary>
         public static readonly DateTime TimeBase = new DateTime(1900, 1, 1);
-
-        /// <summary>"3,7" gives 3 and 7; "-1", "" and other non-ids give nothing.</summary>
-        public static List<int> ParseIds(string ids)
-        {
-            List<int> ret = new List<int>();
-            foreach (string s in (ids ?? "").Split(','))
-            {
-                int id;
-                if (int.TryParse(s.Trim(), out id) && id > 0)
-                {
-                    ret.Add(id);
-                }
-            }
-            return ret;
-        }
-
-        /// <summary>Adds the ids to args and returns "(@pN,@pN+1,...)" for an IN clause.</summary>
-        public static string InList(IEnumerable<int> ids, List<object> args)
-        {
-            List<string> names = new List<string>();
-            foreach (int id in ids)
-            {
-                names.Add("@p" + args.Count);
-                args.Add(id);
-            }
-            return "(" + string.Join(",", names) + ")";
-        }
 
         public static string Day(DateTime dt)
         {

@@ -24,7 +24,7 @@ namespace BelviFen.BLL.Attendance
                 "w.wc_name AS wc FROM day_details d JOIN employee e ON e.id = d.employee_id " +
                 "LEFT JOIN department dp ON dp.id = e.department_id LEFT JOIN timetable t ON t.id = d.timetable_id " +
                 "LEFT JOIN workcode w ON w.wc_code = d.workcode WHERE d.att_date BETWEEN @p0 AND @p1 " + where +
-                " AND d.employee_id IN " + AttQuery.InList(ids, args) + " ORDER BY e.emp_pin, d.att_date, d.checkin, d.id";
+                " AND d.employee_id IN " + SqliteHelper.InList(ids, args) + " ORDER BY e.emp_pin, d.att_date, d.checkin, d.id";
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace BelviFen.BLL.Attendance
         public DataTable GetEmployeesDailyDetail(string ids, DateTime from, DateTime to, bool flexibleOnly)
         {
             List<object> args = new List<object>();
-            string sql = DetailSql(AttQuery.ParseIds(ids), from, to, flexibleOnly ? "AND t.timetable_flexible = 1" : "", args);
+            string sql = DetailSql(SqliteHelper.ParseIds(ids), from, to, flexibleOnly ? "AND t.timetable_flexible = 1" : "", args);
             return AttQuery.Table(sql, args, "employee_id:int", "emp_pin", "emp_firstname", "emp_lastname", "dept_name", "att_date:date",
                 "timetable_id:int", "timetable_name", "timetable_start:date", "timetable_end:date", "timetableType",
                 "checkin:date", "checkout:date", "rworkedMinutes");

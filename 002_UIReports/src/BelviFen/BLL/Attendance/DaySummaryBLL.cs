@@ -29,7 +29,7 @@ namespace BelviFen.BLL.Attendance
                 "SELECT s.employee_id, e.emp_pin, e.emp_firstname, e.emp_lastname, s.att_date, s.item_code, i.item_desc, i.sign, " +
                 "i.item_mode, s.item_results, s.timetable_id FROM day_summary s JOIN employee e ON e.id = s.employee_id " +
                 "JOIN statistic_item i ON i.item_code = s.item_code WHERE s.att_date BETWEEN @p0 AND @p1 " + where +
-                " AND s.employee_id IN " + AttQuery.InList(ids, args) + " ORDER BY e.emp_pin, s.att_date, s.item_code, s.id";
+                " AND s.employee_id IN " + SqliteHelper.InList(ids, args) + " ORDER BY e.emp_pin, s.att_date, s.item_code, s.id";
         }
 
         /// <summary>
@@ -41,13 +41,13 @@ namespace BelviFen.BLL.Attendance
         {
             DataTable ret = AttQuery.NewTable("employee_id:int", "emp_pin", "emp_firstname", "emp_lastname", "att_date:date",
                 "timetable_id:int", "timetable_name", "timetable_start:date", "timetable_end:date");
-            List<int> eids = AttQuery.ParseIds(ids);
+            List<int> eids = SqliteHelper.ParseIds(ids);
             if (eids.Count == 0)
             {
                 return ret;
             }
             List<object> args = new List<object>() { AttQuery.Day(from), AttQuery.Day(to), WorkedCode };
-            string inList = AttQuery.InList(eids, args);
+            string inList = SqliteHelper.InList(eids, args);
             HashSet<string> present = new HashSet<string>();
             foreach (DataRow dr in SqliteHelper.Query(
                 "SELECT employee_id, substr(punch_time, 1, 10) AS d FROM punches WHERE substr(punch_time, 1, 10) BETWEEN @p0 AND @p1 AND employee_id IN " + inList +
@@ -58,7 +58,7 @@ namespace BelviFen.BLL.Attendance
             }
             ScheduleBLL sbll = new ScheduleBLL(null);
             args = new List<object>();
-            foreach (DataRow emp in SqliteHelper.Query("SELECT id, emp_pin, emp_firstname, emp_lastname FROM employee WHERE id IN " + AttQuery.InList(eids, args) + " ORDER BY emp_pin", args.ToArray()).Rows)
+            foreach (DataRow emp in SqliteHelper.Query("SELECT id, emp_pin, emp_firstname, emp_lastname FROM employee WHERE id IN " + SqliteHelper.InList(eids, args) + " ORDER BY emp_pin", args.ToArray()).Rows)
             {
                 int eid = Convert.ToInt32(emp["id"]);
                 foreach (ScheduleDetail sd in sbll.GetSchedule(eid, from, to))
@@ -108,7 +108,7 @@ namespace BelviFen.BLL.Attendance
                 ret.Columns.Add("pc_" + si.item_code, typeof(decimal));
             }
             List<object> args = new List<object>();
-            DataTable rows = AttQuery.Table(SummarySql(AttQuery.ParseIds(ids), from, to, "", args), args,
+            DataTable rows = AttQuery.Table(SummarySql(SqliteHelper.ParseIds(ids), from, to, "", args), args,
                 "employee_id:int", "emp_pin", "emp_firstname", "emp_lastname", "att_date:date", "item_code:int", "item_results:decimal");
             DataRow dr = null;
             foreach (DataRow s in rows.Rows)
@@ -142,7 +142,7 @@ namespace BelviFen.BLL.Attendance
         public DataTable GetDaySummarys(string ids, DateTime from, DateTime to, bool signOnly)
         {
             List<object> args = new List<object>();
-            string sql = SummarySql(AttQuery.ParseIds(ids), from, to, signOnly ? "AND i.sign <> '' AND s.item_results > 0" : "", args);
+            string sql = SummarySql(SqliteHelper.ParseIds(ids), from, to, signOnly ? "AND i.sign <> '' AND s.item_results > 0" : "", args);
             return AttQuery.Table(sql, args, "employee_id:int", "emp_pin", "emp_firstname", "emp_lastname", "att_date:date",
                 "item_code:int", "item_desc", "sign", "item_results:decimal");
         }
@@ -183,7 +183,7 @@ namespace BelviFen.BLL.Attendance
         public DataTable GetDaySummarysByPaycode(string ids, DateTime from, DateTime to, int itemCode)
         {
             List<object> args = new List<object>();
-            string sql = SummarySql(AttQuery.ParseIds(ids), from, to, "AND s.item_results > 0 AND s.item_code = @p2", args, itemCode);
+            string sql = SummarySql(SqliteHelper.ParseIds(ids), from, to, "AND s.item_results > 0 AND s.item_code = @p2", args, itemCode);
             return AttQuery.Table(sql, args, "employee_id:int", "emp_pin", "emp_firstname", "emp_lastname", "att_date:date", "item_results:decimal");
         }
     }

@@ -19,7 +19,7 @@ namespace BelviFen.BLL.Attendance
                 "SELECT x.employee_id, e.emp_pin, e.emp_firstname, e.emp_lastname, x.exception_date, x.starttime, x.endtime, " +
                 "x.item_code, i.item_desc, i.sign, i.item_mode FROM exception_assign x JOIN employee e ON e.id = x.employee_id " +
                 "JOIN statistic_item i ON i.item_code = x.item_code WHERE x.exception_date BETWEEN @p0 AND @p1 " +
-                "AND x.employee_id IN " + AttQuery.InList(ids, args) + " ORDER BY e.emp_pin, x.exception_date, x.starttime, x.id";
+                "AND x.employee_id IN " + SqliteHelper.InList(ids, args) + " ORDER BY e.emp_pin, x.exception_date, x.starttime, x.id";
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace BelviFen.BLL.Attendance
         public DataTable GetExceptions(string ids, DateTime from, DateTime to)
         {
             List<object> args = new List<object>();
-            string sql = ExceptionSql(AttQuery.ParseIds(ids), from, to, args);
+            string sql = ExceptionSql(SqliteHelper.ParseIds(ids), from, to, args);
             return AttQuery.Table(sql, args, "employee_id:int", "emp_pin", "emp_firstname", "emp_lastname", "exception_date:date",
                 "starttime:date", "endtime:date", "item_desc");
         }

@@ -36,10 +36,10 @@ namespace BelviFen.BLL.HR
                 string alias = kv.Key == Tables.Department ? "d." : kv.Key == Tables.Position ? "p." : "e.";
                 cols.AddRange(kv.Value.Select(f => alias + "\"" + f.Replace("\"", "") + "\""));
             }
-            List<object> ids = ParseIds(csvIds).Cast<object>().ToList();
+            List<object> args = new List<object>();
             string sql = "SELECT " + string.Join(", ", cols) + " FROM employee e LEFT JOIN department d ON d.id = e.department_id " +
-                "LEFT JOIN position p ON p.id = e.position_id WHERE e.id IN (" + Placeholders(ids.Count) + ")";
-            DataTable dt = SqliteHelper.Query(sql, ids.ToArray());
+                "LEFT JOIN position p ON p.id = e.position_id WHERE e.id IN " + SqliteHelper.InList(SqliteHelper.ParseIds(csvIds), args);
+            DataTable dt = SqliteHelper.Query(sql, args.ToArray());
             foreach (string f in DateFields)
             {
                 if (!dt.Columns.Contains(f))
@@ -74,25 +74,8 @@ namespace BelviFen.BLL.HR
         public List<Employee> GetSelectedEmployees(List<int> ids)
         {
             ids = ids ?? new List<int>();
-            return ToEmployees(SqliteHelper.Query(EmployeeSql + " WHERE e.id IN (" + Placeholders(ids.Count) + ") ORDER BY e.emp_pin", ids.Cast<object>().ToArray()));
-        }
-
-        private static List<int> ParseIds(string csvIds)
-        {
-            List<int> ids = new List<int>();
-            foreach (string s in (csvIds ?? "").Split(','))
-            {
-                int id;
-                if (int.TryParse(s.Trim(), out id))
-                    ids.Add(id);
-            }
-            return ids;
-        }
-
-        // "@p0, @p1, ..." for n values; "NULL" for none, so that IN () matches nothing.
-        internal static string Placeholders(int n)
-        {
-            return n == 0 ? "NULL" : string.Join(", ", Enumerable.Range(0, n).Select(i => "@p" + i));
+            List<object> args = new List<object>();
+            return ToEmployees(SqliteHelper.Query(EmployeeSql + " WHERE e.id IN " + SqliteHelper.InList(ids, args) + " ORDER BY e.emp_pin", args.ToArray()));
         }
 
         internal static List<Employee> ToEmployees(DataTable dt)

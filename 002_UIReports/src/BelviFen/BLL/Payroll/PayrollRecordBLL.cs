@@ -14,7 +14,7 @@ namespace BelviFen.BLL.Payroll
     /// </summary>
     public class PayrollRecordBLL
     {
-        private const string Where = " WHERE date(p.date_start) >= date(@p0) AND date(p.date_end) <= date(@p1) AND p.emp_pin IN ({0})";
+        private const string Where = " WHERE date(p.date_start) >= date(@p0) AND date(p.date_end) <= date(@p1) AND p.emp_pin IN {0}";
 
         /// <summary>
         /// The employees' records in the period, with their formula results.
@@ -35,13 +35,7 @@ namespace BelviFen.BLL.Payroll
         private List<PayrollRecord> GetRecords(List<Employee> emps, DateTime dateFrom, DateTime dateTo, bool withDetails)
         {
             List<object> args = new List<object>() { dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) };
-            List<string> pins = new List<string>();
-            foreach (Employee emp in emps)
-            {
-                pins.Add("@p" + args.Count);
-                args.Add(emp.emp_pin);
-            }
-            string where = string.Format(Where, string.Join(",", pins));
+            string where = string.Format(Where, SqliteHelper.InList(emps.ConvertAll(emp => emp.emp_pin), args));
 
             List<PayrollRecord> list = new List<PayrollRecord>();
             Dictionary<long, PayrollRecord> records = new Dictionary<long, PayrollRecord>();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BelviFen.BLL.Attendance;
+using BelviFen.DAL;
 
 namespace BelviFen.BLL.Terminal
 {
@@ -14,12 +15,12 @@ namespace BelviFen.BLL.Terminal
         /// </summary>
         public DataSet GetEmployeesPunches(string empIds, DateTime from, DateTime to)
         {
-            List<int> ids = AttQuery.ParseIds(empIds);
+            List<int> ids = SqliteHelper.ParseIds(empIds);
             List<object> args = new List<object>() { AttQuery.Day(from), AttQuery.Day(to) };
             string sql = ids.Count == 0 ? null :
                 "SELECT e.id AS employee_id, e.emp_pin, e.emp_firstname, e.emp_lastname, p.punch_time, p.operator_time, " +
                 "p.workcode, p.punch_type FROM punches p JOIN employee e ON e.id = p.employee_id " +
-                "WHERE substr(p.punch_time, 1, 10) BETWEEN @p0 AND @p1 AND p.employee_id IN " + AttQuery.InList(ids, args) +
+                "WHERE substr(p.punch_time, 1, 10) BETWEEN @p0 AND @p1 AND p.employee_id IN " + SqliteHelper.InList(ids, args) +
                 " ORDER BY e.emp_pin, p.punch_time";
             DataTable dt = AttQuery.Table(sql, args, "employee_id:int", "emp_pin", "emp_firstname", "emp_lastname",
                 "punch_time:date", "operator_time:date", "workcode:int", "punch_type:int");
