@@ -3,10 +3,10 @@
 
 -- ===== core (helper "data"): company, departments, positions, employees, groups, users and rights,
 -- quick cards, report templates, dynamic report definitions =====
-CREATE TABLE company (id INTEGER PRIMARY KEY AUTOINCREMENT, cmp_name TEXT, cmp_address1 TEXT, cmp_address2 TEXT,
-    cmp_phone TEXT, cmp_fax TEXT, cmp_email TEXT, cmp_website TEXT, cmp_logo BLOB, cmp_isdefault INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE company (id INTEGER PRIMARY KEY AUTOINCREMENT, cmp_name TEXT, cmp_address1 TEXT, cmp_website TEXT, cmp_logo BLOB,
+    cmp_isdefault INTEGER NOT NULL DEFAULT 0);
 CREATE TABLE department (id INTEGER PRIMARY KEY AUTOINCREMENT, dept_code TEXT, dept_name TEXT, dept_parentid INTEGER NOT NULL DEFAULT 0);
-CREATE TABLE position (id INTEGER PRIMARY KEY AUTOINCREMENT, posi_code TEXT, posi_name TEXT);
+CREATE TABLE position (id INTEGER PRIMARY KEY AUTOINCREMENT, posi_name TEXT);
 CREATE TABLE employee (id INTEGER PRIMARY KEY AUTOINCREMENT, emp_pin TEXT NOT NULL, emp_ssn TEXT, emp_firstname TEXT,
     emp_lastname TEXT, emp_phone TEXT, emp_photo BLOB, emp_hiredate TEXT, emp_address TEXT, emp_firedate TEXT,
     emp_cardNumber TEXT, emp_country TEXT, emp_city TEXT, emp_state TEXT, emp_postal TEXT, emp_gender INTEGER,

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
-using BelviFen.DAL;
-using UI.Reports;
 
 namespace Tests.Attendance
 {
@@ -17,11 +15,7 @@ namespace Tests.Attendance
 
         public static void Open([CallerFilePath] string here = "")
         {
-            string dir = Path.Combine(Path.GetTempPath(), "att_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Directory.SetCurrentDirectory(dir);
-            Program.Open(Path.Combine(dir, "att.db"), "admin");
-            SqliteHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(Path.GetDirectoryName(here), "att_seed.sql")));
+            Reports.MainWindow.OpenDatabase(Path.Combine(Path.GetDirectoryName(here), "att_seed.sql"));
         }
     }
 }

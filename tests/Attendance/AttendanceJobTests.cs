@@ -54,17 +54,6 @@ namespace Tests.Attendance
             return new CardEntity { Title = "C" + source, NormalImgFile = "$ReportPic1", ActiveImgFile = "$ReportPic1_b", DataSourceType = (ReportDataSource)source, DateFrom = AttDb.From, DateTo = AttDb.To.Date, DType = type, FName = "$rep_" + source + "_1", REntityId = report, TemplateMode = report > 0 ? TemplateMode.DynamicTable : TemplateMode.Fixed };
         }
 
-        /// <summary>Clicks the card's picture and returns the table of the preview it opens, or null.</summary>
-        private static DataTable View(UCReportCard card)
-        {
-            Click(Get<Control>(card, "picReportImage"));
-            Form preview = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType().Name == "ReportPreviewForm");
-            DataTable dt = preview == null ? null : (DataTable)All(preview).OfType<DataGridView>().Single().DataSource;
-            if (preview != null)
-                preview.Dispose();
-            return dt;
-        }
-
         private static string Row(DataTable t, int i, params string[] cols)
         {
             return t.Rows.Count + ": " + string.Join(" ", cols.Select(c => t.Rows[i][c]));
@@ -95,7 +84,7 @@ namespace Tests.Attendance
             foreach (int source in Enumerable.Range(200, 13))
                 new CardEntityBLL().CreateEntity(Card(source, DateType.Custom));
             UCReportModuleBase m = OpenModule(1);
-            DataTable[] t = Get<UCReportCards>(m, "ucReportCards1").Controls.OfType<UCReportCard>().Select(View).ToArray();
+            DataTable[] t = Cards(m).Select(View).ToArray();
             Assert.Equal("18: Bob Ray 2026-11-05 08:00 Project A Manual", Row(t[0], 10, "emp_Name", "punch_time", "workcode", "punch_type"));
             Assert.Equal("2: 2 1780 4 20", Row(t[1], 1, "emp_pin", "SS_3", "SC_3", "SS_7"));
             Assert.Equal("14: Late(10:00-19:00) 08:00-10:00 WL 10:20", Row(t[2], 9, "Sc_TimeTable", "Sc_LeaveTime", "SI_Signs", "AI_CheckIn1"));
@@ -159,7 +148,7 @@ namespace Tests.Attendance
             TableReport sums = new ReportEntityBLL().GetAll().Single();
             Assert.Equal("Sums/Attendance", sums.reportName + "/" + sums.reportType);
             new CardEntityBLL().CreateEntity(Card(201, DateType.Custom, sums.id));
-            DataTable dt = View(Get<UCReportCards>(OpenModule(1), "ucReportCards1").Controls.OfType<UCReportCard>().Single());
+            DataTable dt = View(Cards(OpenModule(1)).Single());
             Assert.Equal(new[] { "emp_pin", "emp_Name", "dept_name", "SS_3", "SC_7" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("2: 2 Bob Ray 29:40 1", Row(dt, 1, "emp_pin", "emp_Name", "SS_3", "SC_7"));
 
@@ -175,7 +164,7 @@ namespace Tests.Attendance
         public void ViewWithNoDataForTheDates_ShowsTheNoDataMessage()
         {
             new CardEntityBLL().CreateEntity(Card(200, DateType.None));
-            UCReportCard card = Get<UCReportCards>(OpenModule(1), "ucReportCards1").Controls.OfType<UCReportCard>().Single();
+            UCReportCard card = Cards(OpenModule(1)).Single();
             bool shown = false;
             Drive(WhenMessageBox(f => { shown = true; f.DialogResult = DialogResult.OK; }));
             // The filter's dates are today's, on which nobody punched.

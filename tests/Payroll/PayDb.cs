@@ -1,8 +1,5 @@
-using System;
 using System.IO;
 using System.Runtime.CompilerServices;
-using BelviFen.DAL;
-using UI.Reports;
 
 namespace Tests.Payroll
 {
@@ -14,11 +11,7 @@ namespace Tests.Payroll
     {
         public static void Open([CallerFilePath] string here = "")
         {
-            string dir = Path.Combine(Path.GetTempPath(), "pay_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Directory.SetCurrentDirectory(dir);
-            Program.Open(Path.Combine(dir, "pay.db"), "admin");
-            SqliteHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(Path.GetDirectoryName(here), "pay_seed.sql")));
+            Reports.MainWindow.OpenDatabase(Path.Combine(Path.GetDirectoryName(here), "pay_seed.sql"));
         }
     }
 }

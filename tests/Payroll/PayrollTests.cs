@@ -69,12 +69,7 @@ namespace Tests.Payroll
         /// <summary>Clicks the card and returns the rows of the preview it opens (null when none opens).</summary>
         private static DataTable View(UCReportModuleBase m, string title)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "ReportPreviewForm").ToList())
-                f.Dispose();
-            UCReportCard card = Get<UCReportCards>(m, "ucReportCards1").Controls.OfType<UCReportCard>().Single(c => Get<Control>(c, "lblReportName").Text == title);
-            Click(Get<Control>(card, "picReportImage"));
-            Form preview = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType().Name == "ReportPreviewForm");
-            return preview == null ? null : (DataTable)All(preview).OfType<DataGridView>().Single().DataSource;
+            return Reports.MainWindow.View(Cards(m).Single(c => Get<Control>(c, "lblReportName").Text == title));
         }
 
         private static void Card(string title, ReportDataSource source, TemplateMode mode, DateType type = DateType.None)

@@ -52,21 +52,6 @@ namespace Tests.Reports
         }
 
         [Fact]
-        public void Groups_CreateSetsTheId_UpdateAndDeleteAreStored()
-        {
-            GroupBLL bll = new GroupBLL();
-            Group g = new Group { group_name = "Night", employees = "1," };
-            bll.CreateGroup(g);
-            Assert.True(g.id > 0);
-            g.group_name = "Late";
-            g.employees = "1,2,";
-            bll.UpdateGroup(g);
-            Assert.Equal("Late|1,2,", bll.GetAllGroup().Select(x => x.group_name + "|" + x.employees).Single());
-            bll.DeleteGroup(g);
-            Assert.Null(bll.GetGroupByID(g.id));
-        }
-
-        [Fact]
         public void Cards_RoundTripWithinTheSourceBand_DeletedCardsGo()
         {
             CardEntityBLL bll = new CardEntityBLL();

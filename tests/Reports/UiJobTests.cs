@@ -40,11 +40,7 @@ namespace Tests.Reports
         public UiJobTests()
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            string dir = Path.Combine(Path.GetTempPath(), "ui_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            // The module writes its Templates\ files into the working folder.
-            Directory.SetCurrentDirectory(dir);
-            Program.Open(Path.Combine(dir, "ui.db"), "admin");
+            OpenDatabase();
             SqliteHelper.ExecuteNonQuery("INSERT INTO department (dept_name, dept_parentid) VALUES ('Head Office', 0), ('Sales', 1)");
             byte[] photo;
             using (Bitmap bmp = new Bitmap(20, 20))
@@ -163,7 +159,7 @@ namespace Tests.Reports
             CardEntity ce = bll.GetListBySourceType(100, 199).Single();
             Assert.Equal("Staff|$ReportPic1_b|Custom|2026-01-01|$rep_100_1", string.Join("|", ce.Title, ce.NormalImgFile, ce.DType, ce.DateFrom.ToString("yyyy-MM-dd"), ce.FName));
 
-            UCReportCard card = Get<UCReportCards>(m, "ucReportCards1").Controls.OfType<UCReportCard>().Single();
+            UCReportCard card = Cards(m).Single();
             Drive(When<FormEditCardEntity>(f => { Find<TextBox>(f, "txtBTitle").Text = "Staff 2"; Click(Find<Control>(f, "btnSave")); }));
             Click(Get<Control>(card, "btnPicLeftTop"));
             Assert.Equal("Staff 2", bll.GetListBySourceType(100, 199).Single().Title);
@@ -245,11 +241,7 @@ namespace Tests.Reports
             try
             {
                 new CardEntityBLL().CreateEntity(Card("Staff"));
-                UCReportModuleBase m = OpenModule(0);
-                UCReportCard card = Get<UCReportCards>(m, "ucReportCards1").Controls.OfType<UCReportCard>().Single();
-                Click(Get<Control>(card, "picReportImage"));
-                Form preview = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "ReportPreviewForm");
-                DataTable dt = (DataTable)All(preview).OfType<DataGridView>().Single().DataSource;
+                DataTable dt = View(Cards(OpenModule(0)).Single());
                 Assert.Equal(new[] { "9 Bob Stone Male 02.11.1985", "10 Ann Lee Female 17.05.1990", "11 Cy Park Male 29.02.1992" },
                     dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["emp_pin"], r["emp_Name"], r["emp_gender"], r["emp_birthday"])));
                 Assert.IsAssignableFrom<Image>(dt.Rows[1]["emp_photo"]);

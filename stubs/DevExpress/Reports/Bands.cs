@@ -11,10 +11,6 @@ namespace DevExpress.XtraReports.UI
         public bool KeepTogether { get; set; }
     }
 
-    public class BandCollection : List<Band>
-    {
-    }
-
     public class DetailBand : Band
     {
     }
@@ -43,7 +39,7 @@ namespace DevExpress.XtraReports.UI
     {
     }
 
-    public enum XRColumnSortOrder { None, Ascending, Descending }
+    public enum XRColumnSortOrder { Ascending }
 
     public class GroupField
     {
@@ -60,10 +56,6 @@ namespace DevExpress.XtraReports.UI
 
         public string FieldName { get; private set; }
         public XRColumnSortOrder SortOrder { get; private set; }
-    }
-
-    public class GroupFieldCollection : List<GroupField>
-    {
     }
 
     public class GroupBand : Band
@@ -88,9 +80,9 @@ namespace DevExpress.XtraReports.UI
 
     public class GroupHeaderBand : GroupBand
     {
-        private readonly GroupFieldCollection groupFields = new GroupFieldCollection();
+        private readonly List<GroupField> groupFields = new List<GroupField>();
 
-        public GroupFieldCollection GroupFields { get { return groupFields; } }
+        public List<GroupField> GroupFields { get { return groupFields; } }
 
         internal override void WriteLayout(XmlElement e)
         {

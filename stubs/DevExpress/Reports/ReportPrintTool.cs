@@ -12,21 +12,17 @@ namespace DevExpress.XtraReports.UI
 {
     public class ReportPrintTool
     {
+        private readonly XtraReport report;
+
         public ReportPrintTool(XtraReport report)
         {
-            Report = report;
+            this.report = report;
         }
-
-        public XtraReport Report { get; private set; }
 
         /// <summary>Opens the preview window without waiting for it to close.</summary>
         public void ShowPreview()
         {
-            if (Report.Document == null)
-            {
-                Report.CreateDocument(false);
-            }
-            new ReportPreviewForm(Report).Show();
+            new ReportPreviewForm(report).Show();
         }
     }
 

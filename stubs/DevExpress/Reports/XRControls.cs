@@ -13,22 +13,16 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public class XRControlCollection : List<XRControl>
-    {
-    }
-
     public class XRBinding
     {
-        public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
+        internal XRBinding(string propertyName, string dataMember, string formatString)
         {
             PropertyName = propertyName;
-            DataSource = dataSource;
             DataMember = dataMember;
             FormatString = formatString;
         }
 
         public string PropertyName { get; private set; }
-        public object DataSource { get; private set; }
         public string DataMember { get; private set; }
         public string FormatString { get; private set; }
     }
@@ -42,7 +36,7 @@ namespace DevExpress.XtraReports.UI
 
         public XRBinding Add(string propertyName, object dataSource, string dataMember, string formatString)
         {
-            XRBinding binding = new XRBinding(propertyName, dataSource, dataMember, formatString);
+            XRBinding binding = new XRBinding(propertyName, dataMember, formatString);
             Add(binding);
             return binding;
         }
@@ -72,7 +66,7 @@ namespace DevExpress.XtraReports.UI
 
     public class XRControl
     {
-        private readonly XRControlCollection controls = new XRControlCollection();
+        private readonly List<XRControl> controls = new List<XRControl>();
         private readonly XRBindingCollection dataBindings = new XRBindingCollection();
         private readonly StylePriority stylePriority = new StylePriority();
         private PointFloat location;
@@ -96,7 +90,7 @@ namespace DevExpress.XtraReports.UI
         public TextAlignment TextAlignment { get; set; }
         public PaddingInfo Padding { get; set; }
         public StylePriority StylePriority { get { return stylePriority; } }
-        public XRControlCollection Controls { get { return controls; } }
+        public List<XRControl> Controls { get { return controls; } }
         public XRBindingCollection DataBindings { get { return dataBindings; } }
 
         public event EventHandler<BindingEventArgs> EvaluateBinding;
@@ -214,12 +208,12 @@ namespace DevExpress.XtraReports.UI
             return e.HasAttribute(name) ? e.GetAttribute(name) : null;
         }
 
-        internal static string FormatFloats(params float[] values)
+        private static string FormatFloats(params float[] values)
         {
             return string.Join(",", Array.ConvertAll(values, v => v.ToString("R", CultureInfo.InvariantCulture)));
         }
 
-        internal static float[] ParseFloats(string text)
+        private static float[] ParseFloats(string text)
         {
             if (string.IsNullOrEmpty(text))
             {
@@ -292,15 +286,11 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRTableCellCollection : List<XRTableCell>
-    {
-    }
-
     public class XRTableRow : XRControl
     {
-        private readonly XRTableCellCollection cells = new XRTableCellCollection();
+        private readonly List<XRTableCell> cells = new List<XRTableCell>();
 
-        public XRTableCellCollection Cells { get { return cells; } }
+        public List<XRTableCell> Cells { get { return cells; } }
         public double Weight { get; set; }
 
         internal override IEnumerable<XRControl> Children { get { return cells; } }
@@ -311,15 +301,11 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRTableRowCollection : List<XRTableRow>
-    {
-    }
-
     public class XRTable : XRControl, ISupportInitialize
     {
-        private readonly XRTableRowCollection rows = new XRTableRowCollection();
+        private readonly List<XRTableRow> rows = new List<XRTableRow>();
 
-        public XRTableRowCollection Rows { get { return rows; } }
+        public List<XRTableRow> Rows { get { return rows; } }
 
         internal override IEnumerable<XRControl> Children { get { return rows; } }
 

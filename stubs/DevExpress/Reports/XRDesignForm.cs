@@ -1,8 +1,7 @@
 // Stands in for DevExpress.XtraReports.UserDesigner.XRDesignForm (the end-user report designer):
 // a plain dialog that shows the report's DisplayName in an editable box and the tables and columns
-// of its DataSource. OK with a changed name renames the report and sets ReportChanged. Window texts
+// of its DataSource (a DataSet). OK with a changed name renames the report and sets ReportChanged. Window texts
 // come from the active ReportLocalizer.
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,6 +14,7 @@ namespace DevExpress.XtraReports.UserDesigner
     {
         private readonly TextBox txtName = new TextBox();
         private readonly TreeView treeFields = new TreeView();
+        private XtraReport report;
 
         public XRDesignForm()
         {
@@ -34,14 +34,12 @@ namespace DevExpress.XtraReports.UserDesigner
             Controls.AddRange(new Control[] { labName, txtName, labSource, treeFields, btnOK, btnCancel });
         }
 
-        public XtraReport Report { get; private set; }
-
         /// <summary>True once OK was pressed with a changed report name.</summary>
-        public bool ReportChanged { get; protected set; }
+        public bool ReportChanged { get; private set; }
 
         public void OpenReport(XtraReport report)
         {
-            Report = report;
+            this.report = report;
             txtName.Text = report.DisplayName;
             treeFields.Nodes.Clear();
             DataSet ds = report.DataSource as DataSet;
@@ -49,38 +47,21 @@ namespace DevExpress.XtraReports.UserDesigner
             {
                 foreach (DataTable table in ds.Tables)
                 {
-                    AddTable(table);
-                }
-            }
-            else if (report.DataSource is DataTable)
-            {
-                AddTable((DataTable)report.DataSource);
-            }
-            else if (report.DataSource != null)
-            {
-                TreeNode node = treeFields.Nodes.Add(report.DataSource.GetType().Name);
-                foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(report.DataSource))
-                {
-                    node.Nodes.Add(property.Name);
+                    TreeNode node = treeFields.Nodes.Add(table.TableName);
+                    foreach (DataColumn column in table.Columns)
+                    {
+                        node.Nodes.Add(column.ColumnName);
+                    }
                 }
             }
             treeFields.ExpandAll();
         }
 
-        private void AddTable(DataTable table)
-        {
-            TreeNode node = treeFields.Nodes.Add(table.TableName);
-            foreach (DataColumn column in table.Columns)
-            {
-                node.Nodes.Add(column.ColumnName);
-            }
-        }
-
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            if (txtName.Text != Report.DisplayName)
+            if (txtName.Text != report.DisplayName)
             {
-                Report.DisplayName = txtName.Text;
+                report.DisplayName = txtName.Text;
                 ReportChanged = true;
             }
             DialogResult = DialogResult.OK;

@@ -44,7 +44,7 @@ namespace DevExpress.XtraReports.UI
             { PaperKind.Tabloid, new Size(1100, 1700) }
         };
 
-        private readonly BandCollection bands = new BandCollection();
+        private readonly List<Band> bands = new List<Band>();
         private readonly ExportOptions exportOptions = new ExportOptions();
         private PaperKind paperKind = PaperKind.Letter;
 
@@ -55,7 +55,7 @@ namespace DevExpress.XtraReports.UI
             Margins = new Margins(100, 100, 100, 100);
         }
 
-        public BandCollection Bands { get { return bands; } }
+        public List<Band> Bands { get { return bands; } }
         public string DisplayName { get; set; }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
@@ -86,8 +86,17 @@ namespace DevExpress.XtraReports.UI
             get { return new Size(PageWidth, PageHeight); }
         }
 
-        /// <summary>The rows the preview lists, set by CreateDocument.</summary>
-        internal object Document { get; private set; }
+        /// <summary>The rows the preview lists: the DataMember table of a DataSet, or the DataSource itself.</summary>
+        internal object Document
+        {
+            get
+            {
+                DataSet ds = DataSource as DataSet;
+                return ds != null && !string.IsNullOrEmpty(DataMember) && ds.Tables.Contains(DataMember)
+                    ? ds.Tables[DataMember]
+                    : DataSource;
+            }
+        }
 
         public void BeginInit()
         {
@@ -97,13 +106,9 @@ namespace DevExpress.XtraReports.UI
         {
         }
 
-        /// <summary>Takes the bound table (DataMember of a DataSet, or the DataSource itself) as the document.</summary>
+        /// <summary>Nothing to build: the preview reads the bound rows (Document) when it opens.</summary>
         public void CreateDocument(bool buildPagesInBackground)
         {
-            DataSet ds = DataSource as DataSet;
-            Document = ds != null && !string.IsNullOrEmpty(DataMember) && ds.Tables.Contains(DataMember)
-                ? ds.Tables[DataMember]
-                : DataSource;
         }
 
         public void SaveLayoutToXml(Stream stream)

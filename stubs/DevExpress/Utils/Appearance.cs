@@ -7,9 +7,9 @@ namespace DevExpress.Utils
 {
     public enum HorzAlignment { Default, Near, Center, Far }
 
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum VertAlignment { Default, Center }
 
-    public enum DefaultBoolean { True, False, Default }
+    public enum DefaultBoolean { Default, False }
 
     public struct PointFloat
     {
@@ -68,7 +68,7 @@ namespace DevExpress.Utils
         private readonly TextOptions textOptions = new TextOptions();
         private readonly AppearanceOptions options = new AppearanceOptions();
 
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
 
         public AppearanceObject()
         {
@@ -90,7 +90,7 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get { return options; } }
 
         /// <summary>The image to show: Image, else ImageList[ImageIndex].</summary>
-        public Image GetImage(bool hover)
+        internal Image GetImage(bool hover)
         {
             if (hover && hoverImage != null) return hoverImage;
             ImageCollection list = imageList as ImageCollection;
@@ -99,7 +99,7 @@ namespace DevExpress.Utils
             return image;
         }
 
-        protected void OnChanged()
+        private void OnChanged()
         {
             if (Changed != null) Changed(this, EventArgs.Empty);
         }

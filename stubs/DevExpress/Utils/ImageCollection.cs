@@ -1,12 +1,11 @@
 // Stands in for DevExpress DevExpress.Utils.ImageCollection and ImageCollectionStreamer: a list
-// of images that labels pick from by index; the streamer carries the images through a resx.
+// of images that labels pick from by index; the streamer carries the images from a resx.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Runtime.Serialization;
 
 namespace DevExpress.Utils
 {
@@ -25,9 +24,9 @@ namespace DevExpress.Utils
 
         public ImageCollectionImages Images { get { return images; } }
 
+        /// <summary>Set by the designer code from the resx.</summary>
         public ImageCollectionStreamer ImageStream
         {
-            get { return new ImageCollectionStreamer(images); }
             set
             {
                 images.Clear();
@@ -42,64 +41,17 @@ namespace DevExpress.Utils
 
     public class ImageCollectionImages : List<Image>
     {
-        private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
-
+        /// <summary>The names are not used.</summary>
         public void SetKeyName(int index, string name)
         {
-            keys[index] = name;
         }
     }
 
-    /// <summary>
-    /// The images of an ImageCollection as a resx value: serializable, or written as text (the
-    /// images as base64 PNG, separated by ';').
-    /// </summary>
-    [Serializable]
+    /// <summary>The images of an ImageCollection as a resx value: text of base64 PNGs separated by ';'.</summary>
     [TypeConverter(typeof(ImageCollectionStreamerConverter))]
-    public class ImageCollectionStreamer : ISerializable
+    public class ImageCollectionStreamer
     {
-        private readonly List<Image> images = new List<Image>();
-
-        public ImageCollectionStreamer(IEnumerable<Image> images)
-        {
-            this.images.AddRange(images);
-        }
-
-        protected ImageCollectionStreamer(SerializationInfo info, StreamingContext context)
-        {
-            images.AddRange(Parse(info.GetString("Images")));
-        }
-
-        public List<Image> Images { get { return images; } }
-
-        public void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            info.AddValue("Images", ToString());
-        }
-
-        public override string ToString()
-        {
-            List<string> parts = new List<string>();
-            foreach (Image image in images)
-            {
-                using (MemoryStream ms = new MemoryStream())
-                {
-                    image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    parts.Add(Convert.ToBase64String(ms.ToArray()));
-                }
-            }
-            return string.Join(";", parts);
-        }
-
-        internal static List<Image> Parse(string text)
-        {
-            List<Image> list = new List<Image>();
-            foreach (string part in (text ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                list.Add(Image.FromStream(new MemoryStream(Convert.FromBase64String(part.Trim()))));
-            }
-            return list;
-        }
+        internal readonly List<Image> Images = new List<Image>();
     }
 
     public class ImageCollectionStreamerConverter : TypeConverter
@@ -112,19 +64,13 @@ namespace DevExpress.Utils
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             string text = value as string;
-            if (text != null) return new ImageCollectionStreamer(ImageCollectionStreamer.Parse(text));
-            return base.ConvertFrom(context, culture, value);
-        }
-
-        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-        {
-            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-        }
-
-        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-        {
-            if (destinationType == typeof(string) && value is ImageCollectionStreamer) return value.ToString();
-            return base.ConvertTo(context, culture, value, destinationType);
+            if (text == null) return base.ConvertFrom(context, culture, value);
+            ImageCollectionStreamer streamer = new ImageCollectionStreamer();
+            foreach (string part in text.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                streamer.Images.Add(Image.FromStream(new MemoryStream(Convert.FromBase64String(part.Trim()))));
+            }
+            return streamer;
         }
     }
 }

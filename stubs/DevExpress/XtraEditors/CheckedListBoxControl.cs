@@ -107,7 +107,7 @@ namespace DevExpress.XtraEditors
             Inner.Clear();
         }
 
-        public int IndexOf(CheckedListBoxItem item)
+        internal int IndexOf(CheckedListBoxItem item)
         {
             return Inner.IndexOf(item);
         }

@@ -12,26 +12,22 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None }
 
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageAlignToText { None, LeftCenter }
 
     public class XtraForm : Form
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
-        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
 
         public AppearanceObject Appearance { get { return appearance; } }
-        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
     }
 
     public class XtraUserControl : UserControl
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
-        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
 
         public AppearanceObject Appearance { get { return appearance; } }
-        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
     }
 
     public class PanelControl : Panel, ISupportInitialize
@@ -86,7 +82,6 @@ namespace DevExpress.XtraEditors
         private readonly AppearanceObject appearance = new AppearanceObject();
         private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
         private LabelAutoSizeMode autoSizeMode;
-        private string toolTip;
         private bool hover;
 
         public LabelControl()
@@ -104,8 +99,8 @@ namespace DevExpress.XtraEditors
 
         public string ToolTip
         {
-            get { return toolTip; }
-            set { toolTip = value; toolTips.SetToolTip(this, value); }
+            get { return toolTips.GetToolTip(this); }
+            set { toolTips.SetToolTip(this, value); }
         }
 
         public ImageAlignToText ImageAlignToText { get; set; }
@@ -133,7 +128,7 @@ namespace DevExpress.XtraEditors
         private static ContentAlignment Align(HorzAlignment h, VertAlignment v)
         {
             int col = h == HorzAlignment.Center ? 1 : h == HorzAlignment.Far ? 2 : 0;
-            int row = v == VertAlignment.Center ? 1 : v == VertAlignment.Bottom ? 2 : 0;
+            int row = v == VertAlignment.Center ? 1 : 0;
             return (ContentAlignment)((1 << col) << (4 * row));
         }
 
@@ -165,14 +160,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>
-    /// A picture box whose EditValue is its image (an Image, or image file bytes).
-    /// </summary>
+    /// <summary>A picture box whose EditValue is its image.</summary>
     public class PictureEdit : PictureBox
     {
         private static readonly System.Windows.Forms.ToolTip toolTips = new System.Windows.Forms.ToolTip();
         private readonly RepositoryItemPictureEdit properties = new RepositoryItemPictureEdit();
-        private string toolTip;
 
         public PictureEdit()
         {
@@ -181,8 +173,7 @@ namespace DevExpress.XtraEditors
                 switch (properties.SizeMode)
                 {
                     case PictureSizeMode.Stretch: SizeMode = PictureBoxSizeMode.StretchImage; break;
-                    case PictureSizeMode.Zoom:
-                    case PictureSizeMode.Squeeze: SizeMode = PictureBoxSizeMode.Zoom; break;
+                    case PictureSizeMode.Zoom: SizeMode = PictureBoxSizeMode.Zoom; break;
                     default: SizeMode = PictureBoxSizeMode.Normal; break;
                 }
             };
@@ -193,18 +184,14 @@ namespace DevExpress.XtraEditors
 
         public string ToolTip
         {
-            get { return toolTip; }
-            set { toolTip = value; toolTips.SetToolTip(this, value); }
+            get { return toolTips.GetToolTip(this); }
+            set { toolTips.SetToolTip(this, value); }
         }
 
         public object EditValue
         {
             get { return Image; }
-            set
-            {
-                byte[] bytes = value as byte[];
-                Image = bytes != null ? Image.FromStream(new System.IO.MemoryStream(bytes)) : value as Image;
-            }
+            set { Image = value as Image; }
         }
     }
 

@@ -2,6 +2,7 @@
 // editors. Settings that change what an editor holds or shows are passed to it; looks-only
 // settings are only kept.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -59,11 +60,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        private readonly EditorButtonCollection buttons = new EditorButtonCollection();
+        private readonly List<EditorButton> buttons = new List<EditorButton>();
         private TextEditStyles textEditStyle;
         internal event EventHandler TextEditStyleChanged;
 
-        public EditorButtonCollection Buttons { get { return buttons; } }
+        public List<EditorButton> Buttons { get { return buttons; } }
 
         public TextEditStyles TextEditStyle
         {
@@ -74,16 +75,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        private readonly ComboBox owner;
         private readonly AppearanceObject appearanceDropDown = new AppearanceObject();
+        private readonly ComboBoxItemCollection items;
 
         public RepositoryItemComboBox(ComboBox owner)
         {
-            this.owner = owner;
             items = new ComboBoxItemCollection(owner.Items);
         }
-
-        private readonly ComboBoxItemCollection items;
 
         /// <summary>The items of the editor's list.</summary>
         public ComboBoxItemCollection Items { get { return items; } }
@@ -94,32 +92,12 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormSize { get; set; }
     }
 
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
-    {
-    }
-
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
-        private readonly RepositoryItemTimeEdit calendarTimeProperties = new RepositoryItemTimeEdit();
+        private readonly RepositoryItemButtonEdit calendarTimeProperties = new RepositoryItemButtonEdit();
 
-        public RepositoryItemTimeEdit CalendarTimeProperties { get { return calendarTimeProperties; } }
+        public RepositoryItemButtonEdit CalendarTimeProperties { get { return calendarTimeProperties; } }
         public bool ShowClear { get; set; }
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-    }
-
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
-    }
-
-    public class RepositoryItemMemoExEdit : RepositoryItemButtonEdit
-    {
-    }
-
-    public class RepositoryItemRadioGroup : RepositoryItem
-    {
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -172,8 +150,6 @@ namespace DevExpress.XtraEditors.Controls
             this.inner = inner;
         }
 
-        public int Count { get { return inner.Count; } }
-
         public object this[int index]
         {
             get { return inner[index]; }
@@ -191,11 +167,6 @@ namespace DevExpress.XtraEditors.Controls
             object[] array = new object[items.Count];
             items.CopyTo(array, 0);
             inner.AddRange(array);
-        }
-
-        public void Insert(int index, object item)
-        {
-            inner.Insert(index, item);
         }
 
         public void Clear()

@@ -1,8 +1,8 @@
 // Stands in for DevExpress DevExpress.XtraEditors text-like editors (TextEdit, MemoEdit,
 // MemoExEdit, ComboBoxEdit, DateEdit, TimeEdit, SpinEdit, CheckEdit, RadioGroup), each on the
-// plain WinForms control closest to it. They hold and show their values and raise their events.
+// plain WinForms control closest to it. They hold and show their values and raise their events;
+// MemoEdit, MemoExEdit, TimeEdit, SpinEdit, CheckEdit and RadioGroup are only named by the code.
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
@@ -10,23 +10,14 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum HighlightStyle { Default, Standard, Skinned }
+    public enum HighlightStyle { Default, Skinned }
 
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft }
 
     public class TextEdit : TextBox
     {
-        private readonly RepositoryItemTextEdit properties;
+        private readonly RepositoryItemTextEdit properties = new RepositoryItemTextEdit();
         private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
-
-        public TextEdit() : this(new RepositoryItemTextEdit())
-        {
-        }
-
-        protected TextEdit(RepositoryItemTextEdit properties)
-        {
-            this.properties = properties;
-        }
 
         public RepositoryItemTextEdit Properties { get { return properties; } }
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
@@ -35,36 +26,21 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() : base(new RepositoryItemMemoEdit())
-        {
-            Multiline = true;
-            ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-        }
-
-        public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
     }
 
     public class MemoExEdit : TextEdit
     {
-        public MemoExEdit() : base(new RepositoryItemMemoExEdit())
-        {
-        }
-
-        public new RepositoryItemMemoExEdit Properties { get { return (RepositoryItemMemoExEdit)base.Properties; } }
     }
 
     /// <summary>
     /// A combo box. Properties.Items are its items; TextEditStyle other than Standard makes it a
-    /// pick-only list. SelectedValueChanged and EditValueChanged follow every change of the
-    /// selected item.
+    /// pick-only list. SelectedValueChanged follows every change of the selected item.
     /// </summary>
     public class ComboBoxEdit : ComboBox
     {
         private readonly RepositoryItemComboBox properties;
-        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
 
         public new event EventHandler SelectedValueChanged;
-        public event EventHandler EditValueChanged;
 
         public ComboBoxEdit()
         {
@@ -76,7 +52,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemComboBox Properties { get { return properties; } }
-        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public bool EnterMoveNextControl { get; set; }
 
         public object EditValue
@@ -98,7 +73,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnSelectedIndexChanged(e);
             if (SelectedValueChanged != null) SelectedValueChanged(this, EventArgs.Empty);
-            if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
         }
     }
 
@@ -110,16 +84,11 @@ namespace DevExpress.XtraEditors
     {
         private readonly RepositoryItemDateEdit properties = new RepositoryItemDateEdit();
         private bool empty;
-        private string format = "";
 
         public DateEdit()
         {
             Format = DateTimePickerFormat.Custom;
-            properties.DisplayFormat.Changed += delegate
-            {
-                format = properties.DisplayFormat.FormatString;
-                ShowFormat();
-            };
+            properties.DisplayFormat.Changed += delegate { ShowFormat(); };
             ShowFormat();
         }
 
@@ -144,6 +113,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowFormat()
         {
+            string format = properties.DisplayFormat.FormatString;
             CustomFormat = empty ? " " : (string.IsNullOrEmpty(format) ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern : format);
         }
 
@@ -172,22 +142,16 @@ namespace DevExpress.XtraEditors
 
     public class TimeEdit : DateTimePicker
     {
-        private readonly RepositoryItemTimeEdit properties = new RepositoryItemTimeEdit();
+        private readonly RepositoryItemTextEdit properties = new RepositoryItemTextEdit();
 
-        public TimeEdit()
-        {
-            Format = DateTimePickerFormat.Time;
-            ShowUpDown = true;
-        }
-
-        public RepositoryItemTimeEdit Properties { get { return properties; } }
+        public RepositoryItemTextEdit Properties { get { return properties; } }
     }
 
     public class SpinEdit : NumericUpDown
     {
-        private readonly RepositoryItemSpinEdit properties = new RepositoryItemSpinEdit();
+        private readonly RepositoryItem properties = new RepositoryItem();
 
-        public RepositoryItemSpinEdit Properties { get { return properties; } }
+        public RepositoryItem Properties { get { return properties; } }
     }
 
     public class CheckEdit : CheckBox
@@ -199,8 +163,8 @@ namespace DevExpress.XtraEditors
 
     public class RadioGroup : Panel
     {
-        private readonly RepositoryItemRadioGroup properties = new RepositoryItemRadioGroup();
+        private readonly RepositoryItem properties = new RepositoryItem();
 
-        public RepositoryItemRadioGroup Properties { get { return properties; } }
+        public RepositoryItem Properties { get { return properties; } }
     }
 }

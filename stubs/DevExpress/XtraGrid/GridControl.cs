@@ -10,16 +10,12 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
-
-    public class BaseViewCollection : List<BaseView>
-    {
-    }
+    public enum ColumnSortMode { Default, Custom }
 
     public class GridControl : UserControl, ISupportInitialize
     {
         private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
-        private readonly BaseViewCollection viewCollection = new BaseViewCollection();
+        private readonly List<BaseView> viewCollection = new List<BaseView>();
         private readonly BindingSource binding = new BindingSource();
         private object dataSource;
         private BaseView mainView;
@@ -52,7 +48,7 @@ namespace DevExpress.XtraGrid
         }
 
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
-        public BaseViewCollection ViewCollection { get { return viewCollection; } }
+        public List<BaseView> ViewCollection { get { return viewCollection; } }
 
         public BaseView MainView
         {

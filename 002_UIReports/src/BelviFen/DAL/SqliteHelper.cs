@@ -12,21 +12,21 @@ namespace BelviFen.DAL
     /// </summary>
     public static class SqliteHelper
     {
-        public static string DatabaseFile { get; private set; }
+        private static string databaseFile;
 
         public static void Open(string file, string schemaFile)
         {
-            DatabaseFile = Path.GetFullPath(file);
-            if (!File.Exists(DatabaseFile))
+            databaseFile = Path.GetFullPath(file);
+            if (!File.Exists(databaseFile))
             {
-                SqliteConnection.CreateFile(DatabaseFile);
+                SqliteConnection.CreateFile(databaseFile);
                 ExecuteNonQuery(File.ReadAllText(schemaFile));
             }
         }
 
         private static SqliteConnection Connect()
         {
-            SqliteConnection conn = new SqliteConnection("Data Source=" + DatabaseFile + ";Version=3;");
+            SqliteConnection conn = new SqliteConnection("Data Source=" + databaseFile + ";Version=3;");
             conn.Open();
             return conn;
         }

@@ -7,15 +7,16 @@ using BelviFen.DAL;
 namespace BelviFen.BLL.Attendance
 {
     /// <summary>
-    /// Shared pieces of the attendance queries: the stored date texts, and the tables handed to the reports with their column types.
+    /// Shared pieces of the queries: the stored date texts (read and written by every part of the layer), and the
+    /// attendance tables handed to the reports with their column types.
     /// Dates are stored as "yyyy-MM-dd", moments as "yyyy-MM-dd HH:mm:ss", times of day as "HH:mm".
     /// </summary>
     internal static class AttQuery
     {
-        public const string DateFormat = "yyyy-MM-dd";
+        private const string DateFormat = "yyyy-MM-dd";
         public const string DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
         /// <summary>The day that times of day (timetables, breaks) are placed on.</summary>
-        public static readonly DateTime TimeBase = new DateTime(1900, 1, 1);
+        private static readonly DateTime TimeBase = new DateTime(1900, 1, 1);
 
         public static string Day(DateTime dt)
         {
@@ -54,27 +55,17 @@ namespace BelviFen.BLL.Attendance
                 DataRow dr = ret.NewRow();
                 foreach (string spec in specs)
                 {
-                    string[] p = spec.Split(':');
-                    object v = src[p[0]];
+                    string name = spec.Split(':')[0];
+                    object v = src[name];
                     if (v is DBNull)
                     {
                         continue;
                     }
-                    switch (p.Length > 1 ? p[1] : "")
+                    Type type = ret.Columns[name].DataType;
+                    dr[name] = type == typeof(string) ? v.ToString() : Convert.ChangeType(v, type, CultureInfo.InvariantCulture);
+                    if (spec.EndsWith(":date"))
                     {
-                        case "int":
-                            dr[p[0]] = Convert.ToInt32(v, CultureInfo.InvariantCulture);
-                            break;
-                        case "decimal":
-                            dr[p[0]] = Convert.ToDecimal(v, CultureInfo.InvariantCulture);
-                            break;
-                        case "date":
-                            dr[p[0]] = v.ToString();
-                            dr[p[0] + "DateTime"] = Parse(v).Value;
-                            break;
-                        default:
-                            dr[p[0]] = v.ToString();
-                            break;
+                        dr[name + "DateTime"] = Parse(v).Value;
                     }
                 }
                 ret.Rows.Add(dr);

@@ -157,8 +157,7 @@ namespace BelviFen.BLL.Attendance
             {
                 return ret;
             }
-            Dictionary<int, Timetable> tts = new Dictionary<int, Timetable>();
-            new TimetableBLL().GetAll().ForEach(tt => tts[tt.id] = tt);
+            Dictionary<int, Timetable> tts = new TimetableBLL().GetAll();
             foreach (DataRow dr in SqliteHelper.Query(sql, args.ToArray()).Rows)
             {
                 Timetable tt = null;

@@ -34,18 +34,13 @@ namespace BelviFen.BLL.Attendance
                 "starttime:date", "endtime:date", "item_desc");
         }
 
-        public List<ExceptionAssign> GetExceptions(List<Employee> emps, DateTime from, DateTime to)
-        {
-            return Load(emps, from, to);
-        }
-
         public List<ExceptionAssign> GetExceptionsByEmp(int empId, DateTime from, DateTime to)
         {
-            return Load(new List<Employee>() { new Employee() { id = empId } }, from, to);
+            return GetExceptions(new List<Employee>() { new Employee() { id = empId } }, from, to);
         }
 
         /// <summary>The exceptions, each with the breaks of the timetable scheduled on its day.</summary>
-        private List<ExceptionAssign> Load(List<Employee> emps, DateTime from, DateTime to)
+        public List<ExceptionAssign> GetExceptions(List<Employee> emps, DateTime from, DateTime to)
         {
             List<ExceptionAssign> ret = new List<ExceptionAssign>();
             List<object> args = new List<object>();

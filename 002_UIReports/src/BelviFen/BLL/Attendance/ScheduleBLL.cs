@@ -11,11 +11,9 @@ namespace BelviFen.BLL.Attendance
     /// <summary>Works out what employees are scheduled for, day by day, from the stored schedules.</summary>
     public class ScheduleBLL
     {
-        private Company company;
-
+        /// <summary>The company is not needed to work out schedules.</summary>
         public ScheduleBLL(Company company)
         {
-            this.company = company;
         }
 
         /// <summary>The holiday that takes in the date, or null.</summary>
@@ -39,8 +37,7 @@ namespace BelviFen.BLL.Attendance
         internal List<ScheduleDetail> GetSchedule(int empId, DateTime from, DateTime to)
         {
             string f = AttQuery.Day(from), t = AttQuery.Day(to);
-            Dictionary<int, Timetable> tts = new Dictionary<int, Timetable>();
-            new TimetableBLL().GetAll().ForEach(tt => tts[tt.id] = tt);
+            Dictionary<int, Timetable> tts = new TimetableBLL().GetAll();
             List<HolidayDetails> holidays = GetHolidays(from, to);
             DataTable temps = SqliteHelper.Query("SELECT schedule_date, timetable_id FROM employee_temp_shift WHERE employee_id = @p0 AND schedule_date BETWEEN @p1 AND @p2 ORDER BY id", empId, f, t);
             DataTable shifts = SqliteHelper.Query("SELECT es.start_date, es.end_date, s.shift_cycle, d.day_index, d.timetable_id FROM employee_shift es " +
@@ -55,10 +52,13 @@ namespace BelviFen.BLL.Attendance
                 object detail = holidays.Find(h => h.hor_start <= day && h.hor_end >= day);
                 if (detail == null)
                 {
-                    foreach (DataRow dr in temps.Select("schedule_date = '" + d + "'"))
+                    foreach (DataRow dr in temps.Rows)
                     {
-                        detail = new EmployeeTempShift() { timetable = Find(tts, dr["timetable_id"]) };
-                        break;
+                        if (dr["schedule_date"].ToString() == d)
+                        {
+                            detail = new EmployeeTempShift() { timetable = Find(tts, dr["timetable_id"]) };
+                            break;
+                        }
                     }
                 }
                 if (detail == null)

@@ -21,9 +21,12 @@ namespace BelviFen.BLL.Attendance
             return ls.Count > 0 ? ls[0] : null;
         }
 
-        internal List<Timetable> GetAll()
+        /// <summary>Every timetable with its breaks (and flexible entries), by id.</summary>
+        internal Dictionary<int, Timetable> GetAll()
         {
-            return Load("");
+            Dictionary<int, Timetable> ret = new Dictionary<int, Timetable>();
+            Load("").ForEach(tt => ret[tt.id] = tt);
+            return ret;
         }
 
         private List<Timetable> Load(string where, params object[] args)

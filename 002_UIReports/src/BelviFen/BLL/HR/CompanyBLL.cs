@@ -19,9 +19,6 @@ namespace BelviFen.BLL.HR
                 id = Convert.ToInt32(row["id"]),
                 cmp_name = row["cmp_name"].ToString(),
                 cmp_address1 = row["cmp_address1"].ToString(),
-                cmp_address2 = row["cmp_address2"].ToString(),
-                cmp_phone = row["cmp_phone"].ToString(),
-                cmp_email = row["cmp_email"].ToString(),
                 cmp_website = row["cmp_website"].ToString(),
                 cmp_logo = row["cmp_logo"] as byte[]
             };

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using BelviFen.BLL.Attendance;
 using BelviFen.DAL;
 using BelviFen.Entities.HR;
 
@@ -68,7 +69,7 @@ namespace BelviFen.BLL.HR
             if (includeFired)
                 return ToEmployees(SqliteHelper.Query(EmployeeSql + " ORDER BY e.emp_pin"));
             return ToEmployees(SqliteHelper.Query(EmployeeSql + " WHERE IFNULL(e.emp_firedate, '') = '' OR e.emp_firedate >= @p0 ORDER BY e.emp_pin",
-                DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)));
+                AttQuery.Day(DateTime.Today)));
         }
 
         public List<Employee> GetSelectedEmployees(List<int> ids)
@@ -78,7 +79,7 @@ namespace BelviFen.BLL.HR
             return ToEmployees(SqliteHelper.Query(EmployeeSql + " WHERE e.id IN " + SqliteHelper.InList(ids, args) + " ORDER BY e.emp_pin", args.ToArray()));
         }
 
-        internal static List<Employee> ToEmployees(DataTable dt)
+        private static List<Employee> ToEmployees(DataTable dt)
         {
             List<Employee> ret = new List<Employee>();
             foreach (DataRow row in dt.Rows)

@@ -24,10 +24,9 @@ namespace BelviFen.BLL.HR
         }
 
         /// <summary>Stores a new group and sets its id.</summary>
-        public int CreateGroup(Group group)
+        public void CreateGroup(Group group)
         {
             group.id = SqliteHelper.Insert("INSERT INTO emp_group (group_name, employees) VALUES (@p0, @p1)", group.group_name, group.employees);
-            return group.id;
         }
 
         public void UpdateGroup(Group group)

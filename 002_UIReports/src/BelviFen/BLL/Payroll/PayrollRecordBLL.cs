@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using BelviFen.BLL.Attendance;
 using BelviFen.DAL;
 using BelviFen.Entities.HR;
 using BelviFen.Entities.Payroll;
@@ -34,7 +35,7 @@ namespace BelviFen.BLL.Payroll
 
         private List<PayrollRecord> GetRecords(List<Employee> emps, DateTime dateFrom, DateTime dateTo, bool withDetails)
         {
-            List<object> args = new List<object>() { dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) };
+            List<object> args = new List<object>() { dateFrom.ToString(AttQuery.DateTimeFormat, CultureInfo.InvariantCulture), dateTo.ToString(AttQuery.DateTimeFormat, CultureInfo.InvariantCulture) };
             string where = string.Format(Where, SqliteHelper.InList(emps.ConvertAll(emp => emp.emp_pin), args));
 
             List<PayrollRecord> list = new List<PayrollRecord>();

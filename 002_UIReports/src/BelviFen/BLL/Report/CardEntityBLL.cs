@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using BelviFen.BLL.Attendance;
 using BelviFen.DAL;
 using BelviFen.Entities.Report;
 using BelviFen.Entities.Report.Dynamic;
@@ -11,8 +12,6 @@ namespace BelviFen.BLL.Report
     /// <summary>The quick cards, stored in card_entity.</summary>
     public class CardEntityBLL
     {
-        internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
-
         /// <summary>The cards whose data source lies between from and to, both included.</summary>
         public List<CardEntity> GetListBySourceType(int from, int to)
         {
@@ -39,11 +38,10 @@ namespace BelviFen.BLL.Report
         }
 
         /// <summary>Stores a new card and sets its ID.</summary>
-        public int CreateEntity(CardEntity ce)
+        public void CreateEntity(CardEntity ce)
         {
             ce.ID = SqliteHelper.Insert("INSERT INTO card_entity (title, normal_img, active_img, datasource_type, date_from, date_to, dtype, fname, " +
                 "rtemplate_id, rentity_id, template_mode) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)", Values(ce));
-            return ce.ID;
         }
 
         public void UpdateEntity(CardEntity ce)
@@ -67,13 +65,13 @@ namespace BelviFen.BLL.Report
 
         internal static string FormatDate(DateTime d)
         {
-            return d.ToString(DateFormat, CultureInfo.InvariantCulture);
+            return d.ToString(AttQuery.DateTimeFormat, CultureInfo.InvariantCulture);
         }
 
         internal static DateTime ParseDate(object o)
         {
             DateTime d;
-            return DateTime.TryParseExact(o.ToString(), DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : DateTime.MinValue;
+            return DateTime.TryParseExact(o.ToString(), AttQuery.DateTimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : DateTime.MinValue;
         }
     }
 }

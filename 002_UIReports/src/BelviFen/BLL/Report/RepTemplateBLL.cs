@@ -26,11 +26,10 @@ namespace BelviFen.BLL.Report
         }
 
         /// <summary>Stores a new template and sets its ID.</summary>
-        public ErrorCode CreateEntity(RepTemplate template)
+        public void CreateEntity(RepTemplate template)
         {
             template.ID = SqliteHelper.Insert("INSERT INTO rep_template (name, template, datasource_type, template_type, file_name) VALUES (@p0, @p1, @p2, @p3, @p4)",
                 template.Name, template.Template, (int)template.DataSourceType, (int)template.TemplateType, template.FileName);
-            return ErrorCode.Success;
         }
 
         public ErrorCode UpdateEntity(RepTemplate template)

@@ -28,12 +28,11 @@ namespace BelviFen.BLL.Report
         }
 
         /// <summary>Stores a new report with its fields and sets its id.</summary>
-        public ErrorCode CreateReport(TableReport report)
+        public void CreateReport(TableReport report)
         {
             report.id = SqliteHelper.Insert("INSERT INTO report_entity (report_name, report_type, dtype, date_from, date_to, col_header_height, row_height, paper_kind) " +
                 "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)", Values(report));
             SaveFields(report);
-            return ErrorCode.Success;
         }
 
         /// <summary>Stores the report; its stored fields become exactly those in reportFieldList.</summary>
@@ -60,7 +59,7 @@ namespace BelviFen.BLL.Report
         {
             SqliteHelper.ExecuteNonQuery("DELETE FROM report_field WHERE report_id = @p0", report.id);
             foreach (ReportField f in report.reportFieldList ?? new List<ReportField>())
-                f.id = SqliteHelper.Insert("INSERT INTO report_field (report_id, field_key, checked, sort) VALUES (@p0, @p1, @p2, @p3)", report.id, f.fieldKey, f.Checked ? 1 : 0, f.Sort);
+                SqliteHelper.ExecuteNonQuery("INSERT INTO report_field (report_id, field_key, checked, sort) VALUES (@p0, @p1, @p2, @p3)", report.id, f.fieldKey, f.Checked ? 1 : 0, f.Sort);
         }
 
         private static object[] Values(TableReport r)

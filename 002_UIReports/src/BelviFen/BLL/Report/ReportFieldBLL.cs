@@ -16,7 +16,6 @@ namespace BelviFen.BLL.Report
             {
                 ret.Add(new ReportField()
                 {
-                    id = Convert.ToInt32(row["id"]),
                     fieldKey = row["field_key"].ToString(),
                     Checked = Convert.ToInt32(row["checked"]) != 0,
                     Sort = Convert.ToInt32(row["sort"])

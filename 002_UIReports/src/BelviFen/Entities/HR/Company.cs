@@ -5,9 +5,6 @@ namespace BelviFen.Entities.HR
         public int id { get; set; }
         public string cmp_name { get; set; }
         public string cmp_address1 { get; set; }
-        public string cmp_address2 { get; set; }
-        public string cmp_phone { get; set; }
-        public string cmp_email { get; set; }
         public string cmp_website { get; set; }
         public byte[] cmp_logo { get; set; }
     }

@@ -46,7 +46,6 @@ namespace BelviFen.Entities.Report.Dynamic
 
     public class ReportField
     {
-        public int id { get; set; }
         public string fieldKey { get; set; }
         public bool Checked { get; set; }
         public int Sort { get; set; }
