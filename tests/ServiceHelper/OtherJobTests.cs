@@ -67,6 +67,8 @@ namespace Tests.ServiceHelper
             Assert.Equal(1, down.GetFileAsync(server.Url + SamplePath, Temp("async.xml"), out client, 5000, false));
             Assert.True(done.WaitOne(10000));
             Assert.Null(completed.Error);
+            // Without a context the progress and completion events come from pool threads, in no set order.
+            for (int i = 0; i < 50 && received != Sample.Length; i++) Thread.Sleep(100);
             Assert.Equal(Sample.Length, received);
             Assert.Equal(Sample, File.ReadAllText(Temp("async.xml")));
             Assert.False(over.WaitOne(0));
