@@ -652,10 +652,7 @@ namespace UI.Reports
                                                     {
                                                         row2["WorkCode"] = hd.WorkCode;
                                                         var wc = wcs.Find(w => w.wc_code == hd.WorkCode);
-                                                        if (wc != null)
-                                                        {
-                                                            row2["WorkCodeName"] = wc.wc_name;
-                                                        }
+                                                        row2["WorkCodeName"] = wc != null ? wc.wc_name : string.Empty;
                                                         row2["Date"] = hd.Date;
                                                         row2["DateString"] = GetDateString(hd.Date);
                                                         // When a rounded time is missing, the typed column

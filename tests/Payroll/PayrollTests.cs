@@ -159,7 +159,8 @@ namespace Tests.Payroll
             Get<DateEdit>(filter, "dEditFrom").DateTime = new DateTime(2026, 11, 2);
             Get<DateEdit>(filter, "dEditTo").DateTime = new DateTime(2026, 11, 8);
             DataTable details = View(m, "Details");
-            Assert.Equal(new[] { "Hourly Wage 180 Assembly 08:00-12:00 4 15 60", "Hourly Wage 180 Packing 08:00-16:00 8 15 120", "Overtime 0  -" },
+            // The 11-04 detail has no work code: its name is blank, not the previous detail's.
+            Assert.Equal(new[] { "Hourly Wage 210 Assembly 08:00-12:00 4 15 60", "Hourly Wage 210 Packing 08:00-16:00 8 15 120", "Hourly Wage 210  09:00-11:00 2 15 30", "Overtime 0  -" },
                 details.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["FormulaName"], r["FormulaResult"], r["WorkCodeName"], r["RoundInString"] + "-" + r["RoundOutString"], r["RoundHours"], r["HourlyPayment"], r["Amount"]).Trim()));
         }
 
@@ -190,7 +191,7 @@ namespace Tests.Payroll
             UCReportModuleBase m = OpenModule(2);
             Choose(Get<UCReportFilter2>(m, "ucReportFilter"), CalcType.Hourly);
             // The filter shows today; only the card's own 2 .. 8 November holds Gia's record.
-            Assert.Equal(3, View(m, "Own").Rows.Count);
+            Assert.Equal(4, View(m, "Own").Rows.Count);
             Drive(WhenMessageBox(f => f.Close()));
             Assert.Null(View(m, "Kept"));
         }

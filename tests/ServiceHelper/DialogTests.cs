@@ -22,26 +22,38 @@ namespace Tests.ServiceHelper
         [Fact]
         public void UpdateOrNot_OK_ReturnsTheHighestCheckedVersion_AfterTheRemind()
         {
-            string caption = null, remind = null;
+            string caption = null, remind = null, secondRemind = null;
             bool[] enabled = null;
+            UCVersionInfo last = null;
             Drive(When<frmSelectDestVersion>(f =>
             {
                 caption = Find<Control>(f, "lblCaption").Text + "|" + Find<Control>(f, "btnOK").Text;
                 List<UCVersionInfo> items = All(f).OfType<UCVersionInfo>().ToList();
                 enabled = items.Select(uc => Find<CheckBox>(uc, null).Enabled).ToArray();
                 foreach (UCVersionInfo uc in items.Where(uc => uc.CurrentVersionInfo.UpdateInfo.CurrentVersion != "1.0.1.0")) Find<CheckBox>(uc, null).Checked = true;
+                last = items.Single(uc => uc.CurrentVersionInfo.UpdateInfo.CurrentVersion == "1.2.0.0");
                 Click(Find<Control>(f, "btnOK"));
             }), When<frmRemind>(f =>
             {
                 remind = Find<TextBox>(f, "txtBoxRemindInfo").Text;
+                Click(Find<Control>(f, "btnCancel"));
+            }), When<frmSelectDestVersion>(f =>
+            {
+                // Back in the list: 1.2.0.0 is unchecked before the next OK.
+                Find<CheckBox>(last, null).Checked = false;
+                Click(Find<Control>(f, "btnOK"));
+            }), When<frmRemind>(f =>
+            {
+                secondRemind = Find<TextBox>(f, "txtBoxRemindInfo").Text;
                 Click(Find<Control>(f, "btnOK"));
             }));
             string version, num;
             Assert.True(ServicClass.UpdateOrNot(list, "ORD001", out version, out num));
-            Assert.Equal("1.2.0.0/3", version + "/" + num);
+            Assert.Equal("1.1.0.0/2", version + "/" + num);
             Assert.Equal("Update List|OK", caption);
             Assert.Equal(new[] { true, true, false }, enabled);
-            Assert.Equal("ORD001 1.1.0.0.2\r\nThe database is converted during this update. Make a backup first.", remind);
+            Assert.Equal("ORD001 1.2.0.0.3\r\nThe report cards are rebuilt at the first start.ORD001 1.1.0.0.2\r\nThe database is converted during this update. Make a backup first.", remind);
+            Assert.Equal("ORD001 1.1.0.0.2\r\nThe database is converted during this update. Make a backup first.", secondRemind);
             Assert.Contains("key=\"CheckTime\" value=\"" + DateTime.Now.ToString("yyyy-MM-dd") + "\"", File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
         }
 

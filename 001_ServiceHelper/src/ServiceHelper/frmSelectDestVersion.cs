@@ -108,6 +108,8 @@ namespace ServiceHelper
         private void btnOK_Click(object sender, EventArgs e)
         {
             bool hasSelected = false;
+            selectedVersion = "0.0.0.0";
+            selectedNum = "0";
             foreach (var item in xtraScrollContent.Controls)
             {
                 if (item is UCVersionInfo)
