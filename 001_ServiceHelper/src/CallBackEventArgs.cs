@@ -16,7 +16,7 @@ public class CallBackEventArgs : EventArgs
     }
 
     /// <summary>
-    /// In HttpHelper's threaded requests this is 1 on success and -1 on a WebException.
+    /// In HttpHelper's threaded requests this is 1 on success and -1 on a failure.
     /// </summary>
     private int resultI;
     /// <summary>

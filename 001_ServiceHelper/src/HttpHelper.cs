@@ -19,11 +19,6 @@ public class HttpHelper
     private static HttpHelper _instance;
 
     /// <summary>
-    /// 请求值
-    /// </summary>
-    private object Callback = null;
-
-    /// <summary>
     /// Prefixed to the url in every public Send overload, so those urls are relative to it when it
     /// is set.
     /// </summary>
@@ -115,7 +110,7 @@ public class HttpHelper
                 // for non-ASCII text.
                 byte[] data = encoding.GetBytes(postDataStr);
                 request.ContentLength = data.Length;
-                request.GetRequestStream().Write(data, 0, data.Length);
+                using (Stream requestStream = request.GetRequestStream()) requestStream.Write(data, 0, data.Length);
             }
             //得到响应
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
@@ -140,6 +135,7 @@ public class HttpHelper
         }
         catch (WebException ex)
         {
+            if (ex.Response != null) ex.Response.Close();
             // result is usually still empty here, so the text ends with a trailing comma.
             result = "-1," + ex.Message + "," + result;
             return -1;
@@ -219,7 +215,7 @@ public class HttpHelper
                 {
                     byte[] data = encoding.GetBytes(postDataStr);
                     request.ContentLength = data.Length;
-                    request.GetRequestStream().Write(data, 0, data.Length);
+                    using (Stream requestStream = request.GetRequestStream()) requestStream.Write(data, 0, data.Length);
                 }
                 //得到响应
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
@@ -243,9 +239,12 @@ public class HttpHelper
                 if (callback != null)
                     callback(result, new CallBackEventArgs() { ResultI = 1, ResultS = result, Url = url, Content = postDataStr });
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
-                // Uses the same "-1,<message>," format as the synchronous request.
+                // Any failure on this thread reaches the callback, in the same "-1,<message>,"
+                // format as the synchronous request; an error response and the request are released.
+                if (ex is WebException && (ex as WebException).Response != null) (ex as WebException).Response.Close();
+                request.Abort();
                 result = "-1," + ex.Message + "," + result;
                 if (callback != null) 
                     callback(result, new CallBackEventArgs() { ResultI = -1, ResultS = result, Url = url, Content = postDataStr });
@@ -370,6 +369,8 @@ public class HttpHelper
         }
         catch (WebException ee)
         {
+            if (ee.Response != null) ee.Response.Close();
+            request.Abort();
             result = "-1," + ee.Message + "," + result;
             return -1;
         }                    
@@ -428,10 +429,8 @@ public class HttpHelper
     /// <param name="callback">返回函数</param>
     public void Send<T>(string url, string data, string cType, string httpVerb, string author, CallBackEventHandler<T> callback = null)
     {
-        // Only the most recent callback is kept. httpCallback reads this field when a response
-        // arrives, not the callback given for that call.
-        Callback = callback;
-        PostData<T>(Domain + url, data, cType, httpVerb, author, new CallBackEventHandler<T>(httpCallback<T>));
+        // Each request hands its own callback on, so overlapping requests reach their own handlers.
+        PostData<T>(Domain + url, data, cType, httpVerb, author, new CallBackEventHandler<T>((sender, e) => httpCallback<T>(callback, sender, e)));
     }
     
     /// <summary>
@@ -440,10 +439,8 @@ public class HttpHelper
     /// <typeparam name="T"></typeparam>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void httpCallback<T>(object sender, CallBackEventArgs e)
+    private void httpCallback<T>(CallBackEventHandler<T> Callback, object sender, CallBackEventArgs e)
     {
-        // If the stored handler is for a different T, the cast yields null and nothing is called.
-        CallBackEventHandler<T> Callback = this.Callback as CallBackEventHandler<T>;
         if (e != null)
         {
             CallBackEventArgs result = new CallBackEventArgs { ResultI = e.ResultI, ResultS = e.ResultS, Url = e.Url, Content = e.Content };

@@ -93,6 +93,13 @@ namespace Tests.ServiceHelper
             HttpHelper.Instance.Send<string>(server.Url + "/echo", "{\"x\":1}", "application/json", "POST", "", new CallBackEventHandler<string>((s, e) => { called = s + "|" + e.ResultI; done.Set(); }));
             Assert.True(done.WaitOne(10000));
             Assert.Equal("{\"x\":1}|1", called);
+            // Two requests overlap: each answer reaches the handler given with its own request.
+            string first = null, second = null;
+            ManualResetEvent firstDone = new ManualResetEvent(false), secondDone = new ManualResetEvent(false);
+            HttpHelper.Instance.Send<string>(server.Url + SamplePath + "?stall=1", "", "", "GET", "", new CallBackEventHandler<string>((s, e) => { first = (string)s; firstDone.Set(); }));
+            HttpHelper.Instance.Send<string>(server.Url + "/echo", "two", "text/plain", "POST", "", new CallBackEventHandler<string>((s, e) => { second = (string)s; secondDone.Set(); }));
+            Assert.True(firstDone.WaitOne(10000) && secondDone.WaitOne(10000));
+            Assert.Equal(Sample + "|two", first + "|" + second);
 
             NameValueCollection fields = new NameValueCollection { { "soft", "Reports" }, { "order", "ORD001" } };
             Assert.Equal(1, HttpHelper.Instance.Send(out response, server.Url + "/upload", "", "file", new[] { Temp("one.txt", "first file"), Temp("two.txt", "second\r\nfile") }, fields));

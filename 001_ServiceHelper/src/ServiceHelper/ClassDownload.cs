@@ -179,6 +179,10 @@ namespace ServiceHelper
                 // arguments.
                 wClient.DownloadFileAsyncWithTimeout(new Uri(fpath), fname, fpath);
             }
+            else if (response != null)
+            {
+                response.Close();
+            }
             return 1;
         }
 

@@ -35,9 +35,15 @@ namespace ServiceHelper
         {
             Stream s = (Stream)new GZipInputStream(input);
             TarArchive tarArchive = TarArchive.CreateInputTarArchive(s);
-            tarArchive.ExtractContents(destDirectory);
-            tarArchive.Close();
-            s.Close();
+            try
+            {
+                tarArchive.ExtractContents(destDirectory);
+            }
+            finally
+            {
+                tarArchive.Close();
+                s.Close();
+            }
         } // TgzStreamToFile
         /// <summary>
         /// 解压zip文件到filepath文件夹
@@ -52,6 +58,7 @@ namespace ServiceHelper
             }
             FileStream openFileStream = File.OpenRead(zipfilename);
             ZipInputStream zipInputStream = new ZipInputStream(openFileStream);
+            FileStream decompressStream = null;
             try
             {
                 ZipEntry entry;
@@ -85,7 +92,7 @@ namespace ServiceHelper
                     Directory.CreateDirectory(filepath + dirName);
                     if (fileName != string.Empty)
                     {
-                        FileStream decompressStream = File.Create(filepath + entry.Name);
+                        decompressStream = File.Create(filepath + entry.Name);
                         int size = 0;
                         byte[] buffer = new byte[2048];
                         while (true)
@@ -109,6 +116,7 @@ namespace ServiceHelper
             }
             catch
             {
+                if (decompressStream != null) decompressStream.Close();
                 zipInputStream.Close();
                 openFileStream.Close();
                 return false;

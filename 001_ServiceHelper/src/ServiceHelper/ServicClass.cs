@@ -142,7 +142,7 @@ namespace ServiceHelper
                 return false;
             }
             Process.Start(Application.StartupPath + @"/AutoUpdate.exe",
-                string.Format("url={0} soft={1} area={2} category={3} order={4} cver={5} cnum={6} nver={7} nnum={8} app={9}",
+                string.Format("url=\"{0}\" soft=\"{1}\" area=\"{2}\" category=\"{3}\" order=\"{4}\" cver=\"{5}\" cnum=\"{6}\" nver=\"{7}\" nnum=\"{8}\" app=\"{9}\"",
                 url, soft, area, category, order, currentVer, currentNum, newVer, newNum, Application.ProductName));
             return true;
         }

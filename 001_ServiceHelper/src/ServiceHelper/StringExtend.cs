@@ -10,8 +10,7 @@ namespace ServiceHelper
             DateTime datetime = DateTime.Now;
             if (!string.IsNullOrWhiteSpace(value))
             {
-                DateTime.TryParse(value, provider, System.Globalization.DateTimeStyles.None, out datetime);
-                return datetime;
+                return DateTime.TryParse(value, provider, System.Globalization.DateTimeStyles.None, out datetime) ? datetime : DateTime.Now;
             }
             return datetime;
         }

@@ -165,11 +165,13 @@ namespace ServiceHelper
                 }
 
             }
-            frmRemind frmRemind = new frmRemind();
-            frmRemind.TopMost = true;
-            if (lstRemind.Count > 0 && frmRemind.ShowDialog(lstRemind, order) != DialogResult.OK)
+            using (frmRemind frmRemind = new frmRemind())
             {
-                return;
+                frmRemind.TopMost = true;
+                if (lstRemind.Count > 0 && frmRemind.ShowDialog(lstRemind, order) != DialogResult.OK)
+                {
+                    return;
+                }
             }
             this.DialogResult = DialogResult.Yes;
         }
