@@ -75,7 +75,8 @@ namespace UI.Reports
 
         /// <summary>
         /// This is the position of the normal picture in Pics. A value of -1 means the stored name
-        /// is not in the list; the preview is cleared and Save writes an empty string.
+        /// is not in the list (none, or a picture file of its own); the preview is cleared and
+        /// Save keeps the stored name.
         /// </summary>
         int index1 = 0;
         /// <summary>
@@ -298,7 +299,7 @@ namespace UI.Reports
                 }
                 else
                 {
-                    Entity.NormalImgFile = string.Empty;
+                    Entity.NormalImgFile = Entity.NormalImgFile ?? string.Empty;
                 }
 
                 if (index2 >= 0 && index2 < Pics.Length)
@@ -307,7 +308,7 @@ namespace UI.Reports
                 }
                 else
                 {
-                    Entity.ActiveImgFile = string.Empty;
+                    Entity.ActiveImgFile = Entity.ActiveImgFile ?? string.Empty;
                 }
             }
             // Setting DialogResult closes a form shown modally and reports the result to the

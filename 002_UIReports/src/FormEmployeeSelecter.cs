@@ -267,22 +267,23 @@ namespace UI.Reports
                         this.groupBLL.CreateGroup(currentGroup);
                         // The new group goes to the end of the list, so its row index is Count -
                         // 1. Sorting is turned off in the grid, so row handles match list indexes.
+                        // The grid is refreshed first, so that it has the new row to focus.
                         this.groupList.Add(currentGroup);
+                        this.gridControl1.RefreshDataSource();
                         this.gridView1.ClearSelection();
                         this.gridView1.FocusedRowHandle = groupList.Count - 1;
                         this.gridView1.SelectRow(groupList.Count - 1);
-                        this.gridControl1.RefreshDataSource();
 
                         // Listeners hear about the group only after the business layer has stored
                         // it.
-                        this.AddGroup(currentGroup);
+                        if (this.AddGroup != null) this.AddGroup(currentGroup);
                     }
                     else
                     {
                         this.groupBLL.UpdateGroup(currentGroup);
                         this.gridControl1.RefreshDataSource();
 
-                        this.UpdateGroup(currentGroup);
+                        if (this.UpdateGroup != null) this.UpdateGroup(currentGroup);
                     }
                 }
             }
@@ -338,7 +339,7 @@ namespace UI.Reports
                     if (XtraMessageBoxHelper.ConfirmYesNo(this.crm.GetString("MsgBeSureToDelete")) == DialogResult.Yes)
                     {
                         this.groupBLL.DeleteGroup(this.currentGroup);
-                        this.DeleteGroup(currentGroup);
+                        if (this.DeleteGroup != null) this.DeleteGroup(currentGroup);
                         // Removes by focused row handle. This matches the list index only because
                         // the grid cannot be sorted, grouped or filtered.
                         this.groupList.RemoveAt(this.gridView1.FocusedRowHandle);
@@ -484,6 +485,7 @@ namespace UI.Reports
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormEmployeeSelecter));
             this.pnlGroupLeft = new System.Windows.Forms.Panel();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
@@ -504,14 +506,14 @@ namespace UI.Reports
             this.panel9 = new System.Windows.Forms.Panel();
             this.panelControl10 = new DevExpress.XtraEditors.PanelControl();
             this.barbtnDelete = new DevExpress.XtraEditors.LabelControl();
-            this.imageCollection1 = new DevExpress.Utils.ImageCollection();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             this.panel8 = new System.Windows.Forms.Panel();
             this.panelControl9 = new DevExpress.XtraEditors.PanelControl();
             this.barbtnSave = new DevExpress.XtraEditors.LabelControl();
             this.panel7 = new System.Windows.Forms.Panel();
             this.panelControl8 = new DevExpress.XtraEditors.PanelControl();
             this.barbtnAdd = new DevExpress.XtraEditors.LabelControl();
-            this.errorProvider1 = new System.Windows.Forms.ErrorProvider();
+            this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
             this.pnlGroupLeft.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();

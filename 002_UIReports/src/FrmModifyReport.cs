@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BelviFen.Entities.Report;
@@ -326,6 +327,15 @@ namespace UI.Reports
             // skip items.
             object[] cpArr = new object[chkListBoxFields.Items.Count];
             ((System.Collections.ICollection)chkListBoxFields.Items).CopyTo(cpArr, 0);
+            // The saved fields are placed in the order of their Sort, so that no later insert
+            // shifts a field that is already in its place.
+            Func<object, int> savedSort = o =>
+            {
+                var ca = o is CheckedListBoxItem && (o as CheckedListBoxItem).Value is CheckItem ? ((o as CheckedListBoxItem).Value as CheckItem).Value as CustomAttribute : null;
+                var sf = ca == null ? null : list.Find(si => si.fieldKey == ca.FieldKey);
+                return sf == null ? int.MaxValue : sf.Sort;
+            };
+            cpArr = cpArr.OrderBy(savedSort).ToArray();
             foreach (var temp in cpArr)
             {
                 if (temp != null)

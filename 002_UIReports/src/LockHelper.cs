@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Threading;
 
 namespace UI.Reports
 {
@@ -41,10 +42,11 @@ namespace UI.Reports
             {
                 return default(T);
             }
-            // With wait false the call is skipped while Locked is set and returns default(T). The
-            // caller cannot tell this from a real default result.
+            // With wait false the call is skipped while another call holds the lock and returns
+            // default(T); taking the lock at once is the test, so two such calls never both run.
+            // The caller cannot tell this from a real default result.
             if(!wait){
-                if(obj.Locked){
+                if(obj.Locked || !Monitor.TryEnter(obj.ObjLock)){
                     return default(T);
                 }
             }
@@ -64,6 +66,7 @@ namespace UI.Reports
                     // Locked is cleared in finally, so it is false again after action throws, and
                     // the exception still reaches the caller.
                     obj.Locked = false;
+                    if (!wait) Monitor.Exit(obj.ObjLock);
                 }
             }
         }
@@ -82,7 +85,7 @@ namespace UI.Reports
             }
             if (!wait)
             {
-                if (obj.Locked)
+                if (obj.Locked || !Monitor.TryEnter(obj.ObjLock))
                 {
                     return;
                 }
@@ -101,6 +104,7 @@ namespace UI.Reports
                 finally
                 {
                     obj.Locked = false;
+                    if (!wait) Monitor.Exit(obj.ObjLock);
                 }
             }
         }

@@ -87,6 +87,8 @@ namespace UI.Reports
             if (prs == null) prs = new List<PayrollRecord>();
             if (emps == null) emps = new List<Employee>();
             int pDataIndex = 0;
+            // Each system key gets its own column: the first key seen is formula_-1, the next formula_-2.
+            List<string> systemKeys = new List<string>();
             foreach(var pr in prs)
             {
                 pDataIndex++;
@@ -94,9 +96,10 @@ namespace UI.Reports
                 frs.ForEach(f => {
                     if (f.FormulaType == FormulaTypeEnum.IsSystem)
                     {
+                        if (!systemKeys.Contains(f.KeyName)) systemKeys.Add(f.KeyName);
                         f.formula = new Formula()
                         {
-                            Id = -1,
+                            Id = -1 - systemKeys.IndexOf(f.KeyName),
                             Name = crm.GetString("FormulaKey_" + f.KeyName, ""),
                             Enabled = true,
                             FormulaExpression = string.Empty,
@@ -205,10 +208,10 @@ namespace UI.Reports
                             ff_Value_Label.TextAlignment = formula1_Value.TextAlignment;
                         }
 
-                        // Summaries run per page, so the footer shows a sum of the values bound on
-                        // the page, like the fixed totals in InitReport.
+                        // Summaries run over the whole report, so the footer shows a sum of all the
+                        // values bound, like the fixed totals in InitReport.
                         ff_Value_Label.Summary.Func = SummaryFunc.Sum;
-                        ff_Value_Label.Summary.Running = SummaryRunning.Page;
+                        ff_Value_Label.Summary.Running = SummaryRunning.Report;
                         ff_Value_Label.Summary.FormatString = "{0:#0.00}";
                         ff_Value_Label.DataBindings.Add("Text", data, "formula_" + f.formula.Id);
                         ff_Label.Text = f.formula.Name;
@@ -298,7 +301,7 @@ namespace UI.Reports
                     }
 
                     ff_Value_Label.Summary.Func = SummaryFunc.Sum;
-                    ff_Value_Label.Summary.Running = SummaryRunning.Page;
+                    ff_Value_Label.Summary.Running = SummaryRunning.Report;
                     ff_Value_Label.Summary.FormatString = "{0:#0.00}";
                     ff_Value_Label.DataBindings.Add("Text", data, "reimbursement");
                     ff_Label.Text = crm.GetString("TipReimbursement", "Reimbursement");
@@ -386,7 +389,7 @@ namespace UI.Reports
                     }
 
                     ff_Value_Label.Summary.Func = SummaryFunc.Sum;
-                    ff_Value_Label.Summary.Running = SummaryRunning.Page;
+                    ff_Value_Label.Summary.Running = SummaryRunning.Report;
                     ff_Value_Label.Summary.FormatString = "{0:#0.00}";
                     ff_Value_Label.DataBindings.Add("Text", data, "repayment");
                     ff_Label.Text = crm.GetString("TipRepayment", "Repayment");
@@ -603,22 +606,22 @@ namespace UI.Reports
             ActualPay.DataBindings.Add("Text", data, "NetPay", "{0:#0.00}");
 
             TotalBasicSalary.Summary.Func = SummaryFunc.Sum;
-            TotalBasicSalary.Summary.Running = SummaryRunning.Page;
+            TotalBasicSalary.Summary.Running = SummaryRunning.Report;
             TotalBasicSalary.Summary.FormatString = "{0:#0.00}";
             TotalBasicSalary.DataBindings.Add("Text", data, "BasicSalary");
 
             TotalOtherEarnings.Summary.Func = SummaryFunc.Sum;
-            TotalOtherEarnings.Summary.Running = SummaryRunning.Page;
+            TotalOtherEarnings.Summary.Running = SummaryRunning.Report;
             TotalOtherEarnings.Summary.FormatString = "{0:#0.00}";
             TotalOtherEarnings.DataBindings.Add("Text", data, "TotalOtherEarnings");
 
             TotalOtherDeductions.Summary.Func = SummaryFunc.Sum;
-            TotalOtherDeductions.Summary.Running = SummaryRunning.Page;
+            TotalOtherDeductions.Summary.Running = SummaryRunning.Report;
             TotalOtherDeductions.Summary.FormatString = "{0:#0.00}";
             TotalOtherDeductions.DataBindings.Add("Text", data, "TotalOtherDeductions");
 
             TotalPay.Summary.Func = SummaryFunc.Sum;
-            TotalPay.Summary.Running = SummaryRunning.Page;
+            TotalPay.Summary.Running = SummaryRunning.Report;
             TotalPay.Summary.FormatString = "{0:#0.00}";
             TotalPay.DataBindings.Add("Text", data, "NetPay");
 

@@ -111,6 +111,7 @@ namespace UI.Reports
                         // LoadEmpGroup builds the list.
                         SelectedItem = cis[1];
                     }
+                    empSelecter.Dispose();
                 }
             }
         }

@@ -416,7 +416,7 @@ namespace UI.Reports
                     }
                     // Opens the popup 20 pixels right of and 10 pixels below the cursor, and
                     // stretches it to the parent's bottom edge.
-                    panEmp.Location = this.PointToClient(Cursor.Position + new Size(20, 10));
+                    panEmp.Location = this.Parent.PointToClient(Cursor.Position + new Size(20, 10));
                     panEmp.Height = this.Parent.Height - panEmp.Top;
                     panEmp.BringToFront();
                     panEmployees.Visible = true;
@@ -595,8 +595,8 @@ namespace UI.Reports
                     // keeps the sign of the dividend. Example: Item1 on a Thursday (4) with
                     // w_StartFrom 1 gives (1+7-4)%7 = 4 days, which lands on the next Monday.
                     filter.DateFrom = weekTime.Item1.AddDays((sal.w_StartFrom + 7 - (int)weekTime.Item1.DayOfWeek) % 7);
-                    // Seven calendar days, counting both ends.
-                    filter.DateTo = filter.DateFrom.AddDays(6);
+                    // Seven calendar days, counting both ends, up to a second before the next week.
+                    filter.DateTo = filter.DateFrom.AddDays(7).AddSeconds(-1);
                     break;
                 case BelviFen.UI.PayAlgorithm.Algorithm.CalculateType.Biweekly:
 
@@ -609,9 +609,9 @@ namespace UI.Reports
                     if (!bsal.isBeweekly) return;
                     Tuple<DateTime, DateTime> bweekTime = PeriodHelper.GetFirstEndDayOfWeek(year, period, CultureInfo.InvariantCulture);
                     filter.DateFrom = bweekTime.Item1.AddDays((bsal.b_StartFrom + 7 - (int)bweekTime.Item1.DayOfWeek) % 7);
-                    // Fourteen calendar days, counting both ends. This matches the preview built
-                    // in comBeweekly_SelectedValueChanged.
-                    filter.DateTo = filter.DateFrom.AddDays(13);
+                    // Fourteen calendar days, counting both ends, up to a second before the next
+                    // period. This matches the preview built in comBeweekly_SelectedValueChanged.
+                    filter.DateTo = filter.DateFrom.AddDays(14).AddSeconds(-1);
 
                     break;
                 case BelviFen.UI.PayAlgorithm.Algorithm.CalculateType.Semimonthly:

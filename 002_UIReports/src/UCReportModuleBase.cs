@@ -1057,9 +1057,9 @@ namespace UI.Reports
         {
             if (card.TemplateMode == TemplateMode.Fixed)
             {
-                // This cast gives null before any fixed data source has been loaded, and the Find
-                // calls below need a list.
-                List<RepTemplate> lstTemplates = this.dGCFixedTemplates.DataSource as List<RepTemplate>;
+                // Before any fixed data source has been loaded there is no list; an empty one lets
+                // the lookups below go on to the store and the resources.
+                List<RepTemplate> lstTemplates = this.dGCFixedTemplates.DataSource as List<RepTemplate> ?? new List<RepTemplate>();
                 RepTemplate template = null;
                 if (card.RTemplateId > 0)
                 {
@@ -1267,7 +1267,7 @@ namespace UI.Reports
         protected RepTemplate GetReportTemplate(CardEntity card)
         {
             RepTemplate template = null;
-            List<RepTemplate> lstTemplates = this.dGCFixedTemplates.DataSource as List<RepTemplate>;
+            List<RepTemplate> lstTemplates = this.dGCFixedTemplates.DataSource as List<RepTemplate> ?? new List<RepTemplate>();
             if (card.RTemplateId > 0)
             {
                 template = lstTemplates.Find(l => l.TemplateType == TemplateType.Customized && l.ID == card.RTemplateId);
@@ -1291,7 +1291,7 @@ namespace UI.Reports
         protected TableReport GetTableReportStyle(CardEntity card)
         {
             TableReport report = null;
-            List<BaseReport> lstReports = this.dGCDynamicTemplates.DataSource as List<BaseReport>;
+            List<BaseReport> lstReports = this.dGCDynamicTemplates.DataSource as List<BaseReport> ?? new List<BaseReport>();
             // Only table reports are found by REntityId; when the report is not in the grid its
             // fields are loaded from the store.
             if (card.REntityId > 0)

@@ -223,10 +223,9 @@ namespace UI.Reports
                         {
                             string gi=row["emp_genderi"].ToString();
                             int gii=0;
-                            // A failed parse leaves gii at 0, so a blank or non-numeric gender
-                            // shows the GenderBoy text. Values other than 0 and 1 leave emp_gender
-                            // empty.
-                            int.TryParse(gi,out gii);
+                            // A blank or non-numeric gender, like values other than 0 and 1,
+                            // leaves emp_gender empty.
+                            if (!int.TryParse(gi,out gii)) gii = -1;
                             if (gii == 1)
                             {
                                 row["emp_gender"] = GetText("GenderGirl");

@@ -138,6 +138,21 @@ namespace Tests.Attendance
             Assert.Equal(new[] { "Sums" }, listed(0));
             Assert.Equal(new[] { "Days" }, listed(1));
 
+            // Saved with the later field before the earlier one: the dialog lists the saved fields
+            // first, in their saved order.
+            TableReport saved = new ReportEntityBLL().GetAll().First();
+            List<ReportField> fields = new ReportFieldBLL().GetFieldsByReportId(saved.id).OrderBy(x => x.Sort).ToList();
+            fields[fields.Count - 1].Sort--;
+            fields[fields.Count - 2].Sort++;
+            saved.reportFieldList = fields;
+            new ReportEntityBLL().UpdateReport(saved);
+            IEnumerable<string> order = null;
+            listed(0);
+            Drive(When<FrmModifyReport>(f => { order = Find<CheckedListBoxControl>(f, "chkListBoxFields").Items.Cast<CheckedListBoxItem>().Take(fields.Count).Select(i => i.Value.ToString()).ToList(); f.Close(); }));
+            Click(Get<Control>(m, "btnDesignTemplate2"));
+            Assert.Equal(new[] { "Late In Count", "Worked Total" }, order.Skip(fields.Count - 2));
+
+            listed(1);
             Get<GridView>(m, "dGVDynamicTemplate1").FocusedRowHandle = 0;
             Drive(Modify("Late days", -1));
             Click(Get<Control>(m, "btnDesignTemplate2"));
@@ -149,7 +164,7 @@ namespace Tests.Attendance
             Assert.Equal("Sums/Attendance", sums.reportName + "/" + sums.reportType);
             new CardEntityBLL().CreateEntity(Card(201, DateType.Custom, sums.id));
             DataTable dt = View(Cards(OpenModule(1)).Single());
-            Assert.Equal(new[] { "emp_pin", "emp_Name", "dept_name", "SS_3", "SC_7" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "emp_pin", "emp_Name", "dept_name", "SC_7", "SS_3" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("2: 2 Bob Ray 29:40 1", Row(dt, 1, "emp_pin", "emp_Name", "SS_3", "SC_7"));
 
             sums.reportFieldList = new ReportFieldBLL().GetFieldsByReportId(sums.id);

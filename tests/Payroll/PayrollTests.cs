@@ -125,10 +125,10 @@ namespace Tests.Payroll
                 filter.CallBack(new PayParams { emp = emps.Single(e => e.emp_pin == pin), type = type, filter = f });
                 return f.DateFrom.ToString("MM-dd HH:mm") + ".." + f.DateTo.ToString("MM-dd HH:mm:ss");
             };
-            // Weeks move on to the setting's start day (Monday); the periods of Carl, Finn and Hal
-            // end a second before the next period starts.
-            Assert.Equal("11-30 00:00..12-06 00:00:00", period("103", CalcType.Weekly, 49));
-            Assert.Equal("11-23 00:00..12-06 00:00:00", period("106", CalcType.Biweekly, 48));
+            // Weeks move on to the setting's start day (Monday); each period ends a second before
+            // the next one starts.
+            Assert.Equal("11-30 00:00..12-06 23:59:59", period("103", CalcType.Weekly, 49));
+            Assert.Equal("11-23 00:00..12-06 23:59:59", period("106", CalcType.Biweekly, 48));
             Assert.Equal("11-16 00:00..11-30 23:59:59", period("104", CalcType.Semimonthly, 22));
             Assert.Equal("11-01 00:00..11-30 23:59:59", period("101", CalcType.Monthly, 11));
             // Hourly, and a group the employee's setting does not enable, keep the filter's dates.
@@ -173,8 +173,9 @@ namespace Tests.Payroll
             Choose(filter, CalcType.Monthly);
             Period(filter, "numMonthlyYear", "comMonthly", 11);
             DataTable dt = View(m, "Pay Report");
-            Assert.Equal(new[] { "P1 0 101 3000 3180 200 50", "P2 1 102 2800 2760  20" },
-                dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["dptCode"], r["eIndex"], r["ePin"], r["BasicSalary"], r["NetPay"], r["formula_1"], r["formula_2"])));
+            // Carl's two system results (Overtime, Absence) each have a column of their own.
+            Assert.Equal(new[] { "P1 0 101 3000 3180 200 50 0 0", "P2 1 102 2800 2760  20  " },
+                dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["dptCode"], r["eIndex"], r["ePin"], r["BasicSalary"], r["NetPay"], r["formula_1"], r["formula_2"], r["formula_-1"], r["formula_-2"])));
 
             Period(filter, "numMonthlyYear", "comMonthly", 12);
             bool told = false;
@@ -215,7 +216,7 @@ namespace Tests.Payroll
             List<PayrollRecord> prs = new PayrollRecordBLL().getPayrollRecords(emps, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30, 23, 59, 59));
             // Carl's October record and the periods running into December are left out.
             Assert.Equal(new[] { "101", "102", "104" }, prs.Select(p => p.ePin));
-            Assert.Equal(new[] { "Overtime Pay", "Late Deduction" }, prs[0].FormulaResults.Select(f => f.formula.Name));
+            Assert.Equal(new[] { "Overtime Pay", "Late Deduction", "Overtime", "Absence" }, prs[0].FormulaResults.Select(f => f.FormulaName));
         }
     }
 }

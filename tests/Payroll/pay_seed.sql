@@ -33,7 +33,8 @@ INSERT INTO payroll_record (id, emp_pin, time_period, date_start, date_end, basi
     (7, '105', 'Hourly', '2026-11-02', '2026-11-08', 0, 210, 0, 210, 0, 0);
 INSERT INTO payroll_formula_result (id, record_id, formula_type, key_name, formula_id, result) VALUES
     (1, 1, 1, NULL, 1, 200), (2, 1, 1, NULL, 2, 50), (3, 3, 1, NULL, 2, 20), (4, 4, 1, NULL, 1, 45),
-    (5, 6, 1, NULL, 2, 10), (6, 7, 1, NULL, 3, 210), (7, 7, 0, 'Overtime', NULL, 0);
+    (5, 6, 1, NULL, 2, 10), (6, 7, 1, NULL, 3, 210), (7, 7, 0, 'Overtime', NULL, 0), (8, 1, 0, 'Overtime', NULL, 0),
+    (9, 1, 0, 'Absence', NULL, 0);
 INSERT INTO payroll_hourly_detail (result_id, workcode, work_date, round_in, round_out, minutes, round_hours,
     hourly_payment, amount) VALUES
     (6, 22, '2026-11-03', '2026-11-03 08:00:00', '2026-11-03 16:00:00', 480, 8, 15, 120),

@@ -159,10 +159,14 @@ namespace Tests.Reports
             CardEntity ce = bll.GetListBySourceType(100, 199).Single();
             Assert.Equal("Staff|$ReportPic1_b|Custom|2026-01-01|$rep_100_1", string.Join("|", ce.Title, ce.NormalImgFile, ce.DType, ce.DateFrom.ToString("yyyy-MM-dd"), ce.FName));
 
+            ce.NormalImgFile = "own.png";
+            bll.UpdateEntity(ce);
+            m = OpenModule(0);
             UCReportCard card = Cards(m).Single();
             Drive(When<FormEditCardEntity>(f => { Find<TextBox>(f, "txtBTitle").Text = "Staff 2"; Click(Find<Control>(f, "btnSave")); }));
             Click(Get<Control>(card, "btnPicLeftTop"));
-            Assert.Equal("Staff 2", bll.GetListBySourceType(100, 199).Single().Title);
+            ce = bll.GetListBySourceType(100, 199).Single();
+            Assert.Equal("Staff 2|own.png", ce.Title + "|" + ce.NormalImgFile);
 
             Raise(Get<Control>(card, "lblReportName"), "OnDoubleClick", EventArgs.Empty);
             TextBox txt = Get<TextBox>(card, "txtReportName");

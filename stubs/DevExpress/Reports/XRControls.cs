@@ -225,7 +225,7 @@ namespace DevExpress.XtraReports.UI
 
     public enum SummaryFunc { Sum }
 
-    public enum SummaryRunning { None, Page }
+    public enum SummaryRunning { None, Page, Report }
 
     public class XRSummary
     {
