@@ -205,7 +205,7 @@ public class HttpHelper
 
         Encoding encoding = Encoding.UTF8;
         // UI code inside the callback must marshal back to the UI thread itself.
-        ThreadPool.QueueUserWorkItem(new WaitCallback(delegate(object oo)
+        ThreadPool.QueueUserWorkItem(new WaitCallback(delegate(object state)
         {
             string result = string.Empty;
             try
@@ -243,7 +243,7 @@ public class HttpHelper
             {
                 // Any failure on this thread reaches the callback, in the same "-1,<message>,"
                 // format as the synchronous request; an error response and the request are released.
-                if (ex is WebException && (ex as WebException).Response != null) (ex as WebException).Response.Close();
+                if (ex is WebException webException && webException.Response != null) webException.Response.Close();
                 request.Abort();
                 result = "-1," + ex.Message + "," + result;
                 if (callback != null) 
@@ -293,7 +293,7 @@ public class HttpHelper
         request.Method = "POST";
         request.KeepAlive = true;
         // Set only when a value is supplied; otherwise the HttpWebRequest default applies.
-        if (timeOut != null && timeOut.HasValue) request.Timeout = timeOut.Value;
+        if (timeOut.HasValue) request.Timeout = timeOut.Value;
         // The whole body is built in memory first so ContentLength is known before sending, and
         // memory use grows with the total file size.
         Stream memStream = new System.IO.MemoryStream();
@@ -351,14 +351,14 @@ public class HttpHelper
             //返回解析
             using (WebResponse response = request.GetResponse())
             {
-                using (Stream stream2 = response.GetResponseStream())
+                using (Stream responseStream = response.GetResponseStream())
                 {
-                    using (StreamReader reader2 = new StreamReader(stream2, Encoding.UTF8))
+                    using (StreamReader reader = new StreamReader(responseStream, Encoding.UTF8))
                     {
-                        result = reader2.ReadToEnd();
-                        reader2.Close();
+                        result = reader.ReadToEnd();
+                        reader.Close();
                     }
-                    stream2.Close();
+                    responseStream.Close();
                 }
                 response.Close();
             }
@@ -367,11 +367,11 @@ public class HttpHelper
             request.Abort();
             return 1;
         }
-        catch (WebException ee)
+        catch (WebException ex)
         {
-            if (ee.Response != null) ee.Response.Close();
+            if (ex.Response != null) ex.Response.Close();
             request.Abort();
-            result = "-1," + ee.Message + "," + result;
+            result = "-1," + ex.Message + "," + result;
             return -1;
         }                    
     }
@@ -439,7 +439,7 @@ public class HttpHelper
     /// <typeparam name="T"></typeparam>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void httpCallback<T>(CallBackEventHandler<T> Callback, object sender, CallBackEventArgs e)
+    private void httpCallback<T>(CallBackEventHandler<T> callback, object sender, CallBackEventArgs e)
     {
         if (e != null)
         {
@@ -448,8 +448,8 @@ public class HttpHelper
             {
                 result.Entity = null;
             }
-            if (Callback != null)
-                Callback(e.ResultS, result);
+            if (callback != null)
+                callback(e.ResultS, result);
         }     
     }
 } 

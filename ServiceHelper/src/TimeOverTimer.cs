@@ -18,8 +18,8 @@ public class TimeOverTimer
         get { return this.timeOut; }
         set 
         {
-            // A zero or negative value falls back to 1000 ms (0x3E8).
-            this.timeOut = value <= 0 ? 0x3E8 : value ;
+            // A zero or negative value falls back to 1000 ms.
+            this.timeOut = value <= 0 ? 1000 : value ;
         }
     }
 
