@@ -84,8 +84,8 @@ namespace ServiceHelper
             //保存路径
             if (String.IsNullOrWhiteSpace(fpath)) return -1;
             // The last segment becomes the default file name. A path with no '/' returns -2.
-            string[] a = fpath.Split('/');
-            if (a.Length < 2) return -2;
+            string[] segments = fpath.Split('/');
+            if (segments.Length < 2) return -2;
             //下载
             long length;
             using (WebResponse probe = HttpWebRequest.Create(fpath).GetResponse()) length = probe.ContentLength;
@@ -94,7 +94,7 @@ namespace ServiceHelper
                 if (String.IsNullOrWhiteSpace(fname)) {
                     // Relative to the current directory; a path ending in /setup.zip saves as
                     // temp/setup.zip.
-                    fname = "temp/" + a[a.Length - 1];
+                    fname = "temp/" + segments[segments.Length - 1];
                     if (!Directory.Exists("temp/")) { Directory.CreateDirectory("temp/"); }
                 }
                 WebClient wClient = new WebClient();
@@ -121,8 +121,8 @@ namespace ServiceHelper
             webclient = null;
             //保存路径
             if (String.IsNullOrWhiteSpace(fpath)) { return -1; }
-            string[] a = fpath.Split('/');
-            if (a.Length < 2) { return -2; }
+            string[] segments = fpath.Split('/');
+            if (segments.Length < 2) { return -2; }
             WebRequest request = null;
             WebResponse response = null;
             //下载
@@ -161,7 +161,7 @@ namespace ServiceHelper
                 }
                 if (String.IsNullOrWhiteSpace(fname))
                 {
-                    fname = "temp/" + a[a.Length - 1];
+                    fname = "temp/" + segments[segments.Length - 1];
                     if (!Directory.Exists("temp/"))
                     {
                         Directory.CreateDirectory("temp/");

@@ -17,11 +17,11 @@ namespace ServiceHelper
                 return -1;
             }
             TarEntry entry = TarEntry.CreateEntryFromFile(fileName);
-            GZipOutputStream gZIPOutputStream = new GZipOutputStream(output);
-            gZIPOutputStream.SetLevel(9);
+            GZipOutputStream gzipOutputStream = new GZipOutputStream(output);
+            gzipOutputStream.SetLevel(9);
 
-            gZIPOutputStream.IsStreamOwner = false;
-            TarOutputStream tarOutputStream = new TarOutputStream(gZIPOutputStream);
+            gzipOutputStream.IsStreamOwner = false;
+            TarOutputStream tarOutputStream = new TarOutputStream(gzipOutputStream);
             tarOutputStream.PutNextEntry(entry);
             using (FileStream fileStream = File.OpenRead(fileName)) fileStream.CopyTo(tarOutputStream);
             tarOutputStream.CloseEntry();
@@ -33,8 +33,8 @@ namespace ServiceHelper
         }
         public static void TgzStreamToFile(Stream input, String destDirectory)
         {
-            Stream s = (Stream)new GZipInputStream(input);
-            TarArchive tarArchive = TarArchive.CreateInputTarArchive(s);
+            Stream gzipStream = new GZipInputStream(input);
+            TarArchive tarArchive = TarArchive.CreateInputTarArchive(gzipStream);
             try
             {
                 tarArchive.ExtractContents(destDirectory);
@@ -42,7 +42,7 @@ namespace ServiceHelper
             finally
             {
                 tarArchive.Close();
-                s.Close();
+                gzipStream.Close();
             }
         } // TgzStreamToFile
         /// <summary>
