@@ -56,18 +56,18 @@ namespace ServiceHelper
             return GetNewVersionList(url, soft, area, category, order, version, num, false);
         }
 
-        public static bool UpdateOrNot(List<VersionInfo> versionList, string _order, out string version, out string Num)
+        public static bool UpdateOrNot(List<VersionInfo> versionList, string order, out string version, out string num)
         {
             frmSelectDestVersion frm = new frmSelectDestVersion();
             frm.TopMost = true;
-            if (frm.ShowDialog(versionList, _order) == DialogResult.Yes)
+            if (frm.ShowDialog(versionList, order) == DialogResult.Yes)
             {
                 version = frm.SelectedVersion;
-                Num = frm.SelectedNum;
+                num = frm.SelectedNum;
                 return true;
             }
             version = "0.0.0.0";
-            Num = "0";
+            num = "0";
             return false;
         }
 
@@ -88,8 +88,8 @@ namespace ServiceHelper
                 return false;
             }
             cnum = cnum.ToInt().ToString();
-            string _nver = nver;
-            string _nnum = nnum;
+            string forcedVer = nver;
+            string forcedNum = nnum;
             lst.ForEach(item =>
             {
                 //判断为强制更新
@@ -102,10 +102,10 @@ namespace ServiceHelper
                         {
                             if (item.UpdateInfo.ToVersion.IsNewVersion(cver) || ((item.UpdateInfo.ToVersion.EqualVersion(cver) && item.UpdateInfo.ToNum > cnum.ToInt())))
                             {
-                                if (item.UpdateInfo.CurrentVersion.IsNewVersion(_nver) || (item.UpdateInfo.CurrentVersion.EqualVersion(_nver) && item.UpdateInfo.CurrentNum > _nnum.ToInt()))
+                                if (item.UpdateInfo.CurrentVersion.IsNewVersion(forcedVer) || (item.UpdateInfo.CurrentVersion.EqualVersion(forcedVer) && item.UpdateInfo.CurrentNum > forcedNum.ToInt()))
                                 {
-                                    _nver = item.UpdateInfo.CurrentVersion;
-                                    _nnum = item.UpdateInfo.CurrentNum.ToString();
+                                    forcedVer = item.UpdateInfo.CurrentVersion;
+                                    forcedNum = item.UpdateInfo.CurrentNum.ToString();
                                 }
                             }
                         }
@@ -114,22 +114,22 @@ namespace ServiceHelper
                     {
                         if (item.UpdateInfo.ToVersion.IsNewVersion(cver) || ((item.UpdateInfo.ToVersion.EqualVersion(cver) && item.UpdateInfo.ToNum > cnum.ToInt())))
                         {
-                            if (item.UpdateInfo.CurrentVersion.IsNewVersion(_nver) || (item.UpdateInfo.CurrentVersion.EqualVersion(_nver) && item.UpdateInfo.CurrentNum > _nnum.ToInt()))
+                            if (item.UpdateInfo.CurrentVersion.IsNewVersion(forcedVer) || (item.UpdateInfo.CurrentVersion.EqualVersion(forcedVer) && item.UpdateInfo.CurrentNum > forcedNum.ToInt()))
                             {
-                                _nver = item.UpdateInfo.CurrentVersion;
-                                _nnum = item.UpdateInfo.CurrentNum.ToString();
+                                forcedVer = item.UpdateInfo.CurrentVersion;
+                                forcedNum = item.UpdateInfo.CurrentNum.ToString();
                             }
                         }
                     }
 
                 }
             });
-            if (nver == _nver && nnum == _nnum)
+            if (nver == forcedVer && nnum == forcedNum)
             {
                 return false;
             }
-            nver = _nver;
-            nnum = _nnum;
+            nver = forcedVer;
+            nnum = forcedNum;
             return true;
         }
 

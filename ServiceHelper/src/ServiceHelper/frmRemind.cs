@@ -20,7 +20,7 @@ namespace ServiceHelper
         private System.Windows.Forms.TextBox txtBoxRemindInfo;
 
         private string order = "";
-        private List<VersionInfo> Reminds = new List<VersionInfo>();
+        private List<VersionInfo> reminds = new List<VersionInfo>();
         public frmRemind()
         {
             InitializeComponent();
@@ -32,28 +32,28 @@ namespace ServiceHelper
             // active when the form is shown.
             FormCaption = crm.GetString(this.Name, "Remind Info");
             LoadText();
-            Reminds.ForEach(r =>
+            this.reminds.ForEach(r =>
             {
                 // Versions with no note for the current culture are left out.
-                var o = r.UpdateInfo.GetRemind(BelviFen.Language.Language.CurrentCulture.TextInfo.CultureName);
-                if (o != null)
+                string remind = r.UpdateInfo.GetRemind(BelviFen.Language.Language.CurrentCulture.TextInfo.CultureName);
+                if (remind != null)
                 {
                     // Each version's heading is followed directly by its note text; no separator
                     // is added here.
                     this.txtBoxRemindInfo.AppendText(r.ToString(order));
-                    this.txtBoxRemindInfo.AppendText(o.ToString());
+                    this.txtBoxRemindInfo.AppendText(remind);
                 }
             });
         }
 
-        public DialogResult ShowDialog(List<VersionInfo> reminds, string _order = "")
+        public DialogResult ShowDialog(List<VersionInfo> reminds, string order = "")
         {
             // order is stored even when the dialog is not shown.
-            order = _order;
+            this.order = order;
             // A null or empty list returns OK without showing the form, so "nothing to show"
             // counts as accepted.
             if (reminds == null || reminds.Count == 0) return DialogResult.OK;
-            Reminds = reminds;
+            this.reminds = reminds;
             return base.ShowDialog();
         }
         /// <summary>

@@ -112,19 +112,19 @@ namespace ServiceHelper
             selectedNum = "0";
             foreach (var item in xtraScrollContent.Controls)
             {
-                if (item is UCVersionInfo)
+                if (item is UCVersionInfo ucVersion)
                 {
-                    if ((item as UCVersionInfo).Checked)
+                    if (ucVersion.Checked)
                     {
                         hasSelected = true;
-                        if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentVersion.IsNewVersion(selectedVersion))
+                        if (ucVersion.CurrentVersionInfo.UpdateInfo.CurrentVersion.IsNewVersion(selectedVersion))
                         {
-                            selectedVersion = (item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentVersion;
-                            selectedNum = (item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentNum.ToString();
+                            selectedVersion = ucVersion.CurrentVersionInfo.UpdateInfo.CurrentVersion;
+                            selectedNum = ucVersion.CurrentVersionInfo.UpdateInfo.CurrentNum.ToString();
                         }
-                        else if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentVersion.Equals(selectedVersion) && (item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentNum > selectedNum.ToInt())
+                        else if (ucVersion.CurrentVersionInfo.UpdateInfo.CurrentVersion.Equals(selectedVersion) && ucVersion.CurrentVersionInfo.UpdateInfo.CurrentNum > selectedNum.ToInt())
                         {
-                            selectedNum = (item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentNum.ToString();
+                            selectedNum = ucVersion.CurrentVersionInfo.UpdateInfo.CurrentNum.ToString();
                         }
                     }
                 }
@@ -138,26 +138,26 @@ namespace ServiceHelper
             List<VersionInfo> lstRemind = new List<VersionInfo>();
             foreach (var item in xtraScrollContent.Controls)
             {
-                if (item is UCVersionInfo)
+                if (item is UCVersionInfo ucVersion)
                 {
-                    if (selectedVersion.IsNewVersion((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentVersion))
+                    if (selectedVersion.IsNewVersion(ucVersion.CurrentVersionInfo.UpdateInfo.CurrentVersion))
                     {
-                        if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.RemindStrings.Count > 0)
+                        if (ucVersion.CurrentVersionInfo.UpdateInfo.RemindStrings.Count > 0)
                         {
-                            if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.RemindStrings.Values.ToList().FindAll(oo => oo != null && oo is string && !string.IsNullOrWhiteSpace(oo.ToString())).Count > 0)
+                            if (ucVersion.CurrentVersionInfo.UpdateInfo.RemindStrings.Values.ToList().FindAll(text => !string.IsNullOrWhiteSpace(text)).Count > 0)
                             {
-                                lstRemind.Add((item as UCVersionInfo).CurrentVersionInfo);
+                                lstRemind.Add(ucVersion.CurrentVersionInfo);
                             }
                         }
 
                     }
-                    else if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentVersion.Equals(selectedVersion) && (item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentNum <= selectedNum.ToInt())
+                    else if (ucVersion.CurrentVersionInfo.UpdateInfo.CurrentVersion.Equals(selectedVersion) && ucVersion.CurrentVersionInfo.UpdateInfo.CurrentNum <= selectedNum.ToInt())
                     {
-                        if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.RemindStrings.Count > 0)
+                        if (ucVersion.CurrentVersionInfo.UpdateInfo.RemindStrings.Count > 0)
                         {
-                            if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.RemindStrings.Values.ToList().FindAll(oo => oo != null && oo is string && !string.IsNullOrWhiteSpace(oo.ToString())).Count > 0)
+                            if (ucVersion.CurrentVersionInfo.UpdateInfo.RemindStrings.Values.ToList().FindAll(text => !string.IsNullOrWhiteSpace(text)).Count > 0)
                             {
-                                lstRemind.Add((item as UCVersionInfo).CurrentVersionInfo);
+                                lstRemind.Add(ucVersion.CurrentVersionInfo);
                             }
                         }
                     }
@@ -215,10 +215,10 @@ namespace ServiceHelper
         public void LoadText()
         {
             int selindex = cmbSelect.SelectedIndex;
-            cmbSelect.Properties.Items[0] = (crm.GetString("alwaysRemind", ""));
-            cmbSelect.Properties.Items[1] = (crm.GetString("remindWeek", ""));
-            cmbSelect.Properties.Items[2] = (crm.GetString("remindMonth", ""));
-            cmbSelect.Properties.Items[3] = (crm.GetString("remindNever", ""));
+            cmbSelect.Properties.Items[0] = crm.GetString("alwaysRemind", "");
+            cmbSelect.Properties.Items[1] = crm.GetString("remindWeek", "");
+            cmbSelect.Properties.Items[2] = crm.GetString("remindMonth", "");
+            cmbSelect.Properties.Items[3] = crm.GetString("remindNever", "");
             if (selindex >= 0)
             {
                 cmbSelect.Text = cmbSelect.Properties.Items[selindex].ToString();
