@@ -15,8 +15,8 @@ namespace ServiceHelper
     public class FrmBase : DevExpress.XtraEditors.XtraForm
     {
         private bool isMouseDown;
-        private Point FormLocation;//Store Position of the form  
-        private Point mouseOffset;	//set start potion of mouse
+        private Point formLocation;//Store Position of the form  
+        private Point mouseDownPosition;	//set start potion of mouse
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel pnlLeftBordor;
         private System.Windows.Forms.Panel pnlTopBordor;
@@ -80,10 +80,10 @@ namespace ServiceHelper
                 }
                 else if (c.GetType().ToString() == "DevExpress.XtraEditors.PictureEdit")
                 {
-                    PictureEdit tempText = (PictureEdit)c;
-                    tempText.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
-                    tempText.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
-                    tempText.BackColor = SystemColor.BackColor;
+                    PictureEdit tempPicture = (PictureEdit)c;
+                    tempPicture.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+                    tempPicture.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
+                    tempPicture.BackColor = SystemColor.BackColor;
                 }
                 else if (c.GetType().ToString() == "DevExpress.XtraEditors.TextBoxMaskBox")
                 { }
@@ -99,10 +99,10 @@ namespace ServiceHelper
                 {
                     if (c.GetType().ToString() == "DevExpress.XtraEditors.SpinEdit")
                     {
-                        SpinEdit nr = (SpinEdit)c;
-                        nr.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
-                        nr.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light"; ;
-                        nr.BackColor = SystemColor.BackColor;
+                        SpinEdit spinEdit = (SpinEdit)c;
+                        spinEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+                        spinEdit.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
+                        spinEdit.BackColor = SystemColor.BackColor;
                     }
                     else if (c.GetType().ToString() == "DevExpress.XtraEditors.ComboBoxEdit")
                     {
@@ -115,45 +115,45 @@ namespace ServiceHelper
                     }
                     else if (c.GetType().ToString() == "DevExpress.XtraEditors.RadioGroup")
                     {
-                        RadioGroup nr = (RadioGroup)c;
-                        nr.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
-                        nr.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light"; ;
-                        nr.BackColor = SystemColor.BackColor;
+                        RadioGroup radioGroup = (RadioGroup)c;
+                        radioGroup.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+                        radioGroup.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
+                        radioGroup.BackColor = SystemColor.BackColor;
                     }
                     else if (c.GetType().ToString() == "DevExpress.XtraEditors.MemoEdit")
                     {
-                        DevExpress.XtraEditors.MemoEdit nr = (MemoEdit)c;
-                        nr.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-                        nr.Properties.Appearance.BorderColor = System.Drawing.Color.Silver;
-                        nr.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
-                        nr.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light"; ;
-                        nr.BackColor = SystemColor.BackColor;
+                        DevExpress.XtraEditors.MemoEdit memoEdit = (MemoEdit)c;
+                        memoEdit.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+                        memoEdit.Properties.Appearance.BorderColor = System.Drawing.Color.Silver;
+                        memoEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+                        memoEdit.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
+                        memoEdit.BackColor = SystemColor.BackColor;
                     }
                     else if (c.GetType().ToString() == "DevExpress.XtraEditors.MemoExEdit")
                     {
-                        MemoExEdit nr = (MemoExEdit)c;
-                        nr.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-                        nr.Properties.Appearance.BorderColor = System.Drawing.Color.Silver;
-                        nr.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
-                        nr.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light"; ;
-                        nr.BackColor = SystemColor.BackColor;
+                        MemoExEdit memoExEdit = (MemoExEdit)c;
+                        memoExEdit.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+                        memoExEdit.Properties.Appearance.BorderColor = System.Drawing.Color.Silver;
+                        memoExEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+                        memoExEdit.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
+                        memoExEdit.BackColor = SystemColor.BackColor;
                     }
                     else if (c.GetType().ToString() == "DevExpress.XtraEditors.CheckEdit")
                     {
-                        CheckEdit nr = (CheckEdit)c;
-                        nr.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.UserDefined;
-                        nr.Properties.PictureChecked = global::ServiceHelper.Properties.Resources._checked1;
-                        nr.Properties.PictureUnchecked = global::ServiceHelper.Properties.Resources._uncheck1;
+                        CheckEdit checkEdit = (CheckEdit)c;
+                        checkEdit.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.UserDefined;
+                        checkEdit.Properties.PictureChecked = global::ServiceHelper.Properties.Resources._checked1;
+                        checkEdit.Properties.PictureUnchecked = global::ServiceHelper.Properties.Resources._uncheck1;
                     }
                     else if (c.GetType().ToString() == "DevExpress.XtraEditors.TimeEdit")
                     {
-                        TimeEdit nr = (TimeEdit)c;
-                        nr.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+                        TimeEdit timeEdit = (TimeEdit)c;
+                        timeEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
                         // Edit value changes are reported only after 2000 ms without further
                         // edits, so typing a time raises one change.
-                        nr.Properties.EditValueChangedDelay = 2000;
-                        nr.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
-                        nr.BackColor = SystemColor.BackColor;
+                        timeEdit.Properties.EditValueChangedDelay = 2000;
+                        timeEdit.Properties.LookAndFeel.SkinName = "Visual Studio 2013 Light";
+                        timeEdit.BackColor = SystemColor.BackColor;
                     }
                     else if (c.HasChildren)
                     {
@@ -204,10 +204,10 @@ namespace ServiceHelper
                 // Screen coordinates are used so the result does not shift as the form moves under
                 // the mouse. Example: form at (100,50), press at (300,60), mouse now at (320,70)
                 // gives a delta of (-20,-10) and a new location of (120,60).
-                Point offset = Control.MousePosition;
-                deltaX = mouseOffset.X - offset.X;
-                deltaY = mouseOffset.Y - offset.Y;
-                this.Location = new Point(FormLocation.X - deltaX, FormLocation.Y - deltaY);
+                Point mousePosition = Control.MousePosition;
+                deltaX = mouseDownPosition.X - mousePosition.X;
+                deltaY = mouseDownPosition.Y - mousePosition.Y;
+                this.Location = new Point(formLocation.X - deltaX, formLocation.Y - deltaY);
             }
         }
 
@@ -226,8 +226,8 @@ namespace ServiceHelper
                 isMouseDown = true;
                 // The form position and the mouse position are stored together at the press. Every
                 // move is measured from this pair.
-                FormLocation = Location;
-                mouseOffset = Control.MousePosition;
+                formLocation = Location;
+                mouseDownPosition = Control.MousePosition;
             }
         }
 
