@@ -29,19 +29,19 @@ namespace ServiceHelper
             return false;
         }
 
-        public static bool IsNewVersion(this string value, string _value)
+        public static bool IsNewVersion(this string value, string version)
         {
 
             if (string.IsNullOrWhiteSpace(value) || !IsVersion(value))
             {
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(_value) || !IsVersion(_value))
+            if (string.IsNullOrWhiteSpace(version) || !IsVersion(version))
             {
                 return true;
             }
             string[] vs1 = value.Split('.');
-            string[] vs0 = _value.Split('.');
+            string[] vs0 = version.Split('.');
             if (vs1[0].ToUnInt() > vs0[0].ToUnInt())
             {
                 return true;
@@ -76,18 +76,18 @@ namespace ServiceHelper
             }
         }
 
-        public static bool EqualVersion(this string value, string _value)
+        public static bool EqualVersion(this string value, string version)
         {
             if (string.IsNullOrWhiteSpace(value) || !IsVersion(value))
             {
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(_value) || !IsVersion(_value))
+            if (string.IsNullOrWhiteSpace(version) || !IsVersion(version))
             {
                 return false;
             }
             string[] vs1 = value.Split('.');
-            string[] vs0 = _value.Split('.');
+            string[] vs0 = version.Split('.');
             if (vs1[0].ToUnInt() == vs0[0].ToUnInt()
                 && vs1[1].ToUnInt() == vs0[1].ToUnInt()
                 && vs1[2].ToUnInt() == vs0[2].ToUnInt()

@@ -96,15 +96,15 @@ namespace ServiceHelper
         /// The name goes through the property so a null name is stored as an empty string. All
         /// other arguments are stored as given, null included.
         /// </summary>
-        public structxml(int _level, string _name, string _value0, Dictionary<string, string> _attributes, string _innerText, string _innerXml, List<structxml> _children)
+        public structxml(int level, string name, string value, Dictionary<string, string> attributes, string innerText, string innerXml, List<structxml> children)
         {
-            level = _level;
-            Name = _name;
-            _value = _value0;
-            attributes = _attributes;
-            innerText = _innerText;
-            innerXml = _innerXml;
-            children = _children;
+            this.level = level;
+            Name = name;
+            _value = value;
+            this.attributes = attributes;
+            this.innerText = innerText;
+            this.innerXml = innerXml;
+            this.children = children;
         }
 
     }
