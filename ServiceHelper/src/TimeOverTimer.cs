@@ -7,7 +7,7 @@ using System.Timers;
 /// </summary>
 public class TimeOverTimer
 {
-    private Timer t;
+    private Timer timer;
     private bool started;
     private double timerNum = 0;
     public event EventHandler TimeOver;
@@ -28,15 +28,15 @@ public class TimeOverTimer
     {
         get
         {
-            if (this.t == null)
+            if (this.timer == null)
                 return this.interval;
             else
-                return this.t.Interval;
+                return this.timer.Interval;
         }
         set
         {
-            if (this.t != null)
-                this.t.Interval = value;
+            if (this.timer != null)
+                this.timer.Interval = value;
             
             this.interval = value;
         }
@@ -47,15 +47,15 @@ public class TimeOverTimer
     {
         get
         {
-            if (this.t == null)
+            if (this.timer == null)
                 return this.autoReset;
             else
-                return this.t.AutoReset;
+                return this.timer.AutoReset;
         }
         set
         {
-            if (this.t != null)
-                this.t.AutoReset = value;
+            if (this.timer != null)
+                this.timer.AutoReset = value;
             
             this.autoReset = value;
         }
@@ -63,10 +63,10 @@ public class TimeOverTimer
 
     public TimeOverTimer()
     {
-        this.t = new Timer();
+        this.timer = new Timer();
     }
 
-    private void t_Elapsed(object sender, ElapsedEventArgs e)
+    private void timer_Elapsed(object sender, ElapsedEventArgs e)
     {
         if (this.started)
         {
@@ -92,14 +92,14 @@ public class TimeOverTimer
 
         this.started = true;        
 
-        this.t.Interval = this.interval;
-        this.t.AutoReset = this.autoReset;
+        this.timer.Interval = this.interval;
+        this.timer.AutoReset = this.autoReset;
         // Removing before adding keeps exactly one handler attached when Start is called
         // repeatedly.
-        this.t.Elapsed -= new ElapsedEventHandler(t_Elapsed);
-        this.t.Elapsed += new ElapsedEventHandler(t_Elapsed);
+        this.timer.Elapsed -= new ElapsedEventHandler(timer_Elapsed);
+        this.timer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
         
-        this.t.Start();
+        this.timer.Start();
     }
 
     public void Reset()
@@ -111,6 +111,6 @@ public class TimeOverTimer
     {
         this.started = false;
 
-        this.t.Stop();
+        this.timer.Stop();
     }
 }

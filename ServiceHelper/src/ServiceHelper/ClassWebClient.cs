@@ -18,7 +18,7 @@ namespace ServiceHelper
         /// </summary>
         public event AsyncCompletedEventHandler TimeOver;
 
-        TimeOverTimer t;
+        TimeOverTimer timer;
 
         /// <summary>
         /// Default stall limit of 3000 ms. Zero or negative values become 1000 ms, so -5 gives
@@ -33,22 +33,22 @@ namespace ServiceHelper
             get
             {
                 // Before the first download no timer exists, so the stored value is returned.
-                if (t == null)
+                if (timer == null)
                 {
                     return timeOut;
                 }
                 else
                 {
-                    return t.Timeout;
+                    return timer.Timeout;
                 }
             }
 
             set
             {
-                if (t != null)
+                if (timer != null)
                 {
                     //毫秒
-                    t.Timeout = value<=0?1000:value;
+                    timer.Timeout = value<=0?1000:value;
                 }
                 timeOut = value <= 0 ? 1000 : value;
             }
@@ -80,16 +80,16 @@ namespace ServiceHelper
         public void DownloadFileAsyncWithTimeout(Uri address, string fileName, object userToken)
         {
             _userToken = userToken;
-            t = new TimeOverTimer();
-            t.TimeOver += new EventHandler(t_TimeOver);
-            t.Interval = 100;
-            t.Timeout = timeOut;
-            t.AutoReset = true;
-            t.Start();
+            timer = new TimeOverTimer();
+            timer.TimeOver += new EventHandler(timer_TimeOver);
+            timer.Interval = 100;
+            timer.Timeout = timeOut;
+            timer.AutoReset = true;
+            timer.Start();
             DownloadFileAsync(address, fileName, userToken);
         }
 
-        void t_TimeOver(object sender, EventArgs e)
+        void timer_TimeOver(object sender, EventArgs e)
         {
             // Cancelling leads to DownloadFileCompleted, which stops the timer when SetEvent has
             // been called. TimeOver then reports the cancellation with the caller's token.
@@ -102,12 +102,12 @@ namespace ServiceHelper
 
         void ClassWebClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            t.Stop();
+            timer.Stop();
         }
 
         void ClassWebClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            t.Reset();//设置定时器Reset 定时器不会执行TimeOver事件
+            timer.Reset();//设置定时器Reset 定时器不会执行TimeOver事件
         }
     }
 }
