@@ -619,9 +619,9 @@ namespace UI.Reports
                         return;
                     if (!dicSalarySetting.ContainsKey(emp.emp_pin)) return;
 
-                    SalarySetting sseeal = dicSalarySetting[emp.emp_pin];
+                    SalarySetting semiSal = dicSalarySetting[emp.emp_pin];
 
-                    if (!sseeal.isSemimonthly) return;
+                    if (!semiSal.isSemimonthly) return;
                     // A period above 24 would give a month above 12, and the DateTime constructor
                     // would throw.
                     if (period > 24) return;
@@ -629,38 +629,38 @@ namespace UI.Reports
                     // Maps the semimonthly key to its month: periods 1 and 2 give month 1, and 23
                     // and 24 give month 12. Odd keys are the "A" half and even keys are the "B"
                     // half, matching LoadSemiMonths.
-                    int ppp = (period + 1) / 2;
+                    int month = (period + 1) / 2;
                     if (period % 2 == 1)
                     {
-                        filter.DateFrom = new DateTime(year, ppp, (int)sseeal.s_StartFrom_First);
+                        filter.DateFrom = new DateTime(year, month, (int)semiSal.s_StartFrom_First);
 
                         // When the second start day is past the month's end, the A half ends one
                         // second before the last day begins. The B half below then starts on that
                         // last day, so the two halves still meet.
-                        if (sseeal.s_StartFrom_Second > DateTime.DaysInMonth(year, ppp))
+                        if (semiSal.s_StartFrom_Second > DateTime.DaysInMonth(year, month))
                         {
-                            filter.DateTo = new DateTime(year, ppp, (short)DateTime.DaysInMonth(year, ppp));
+                            filter.DateTo = new DateTime(year, month, (short)DateTime.DaysInMonth(year, month));
                             filter.DateTo = filter.DateTo.AddSeconds(-1);
                         }
                         else
                         {
-                            filter.DateTo = new DateTime(year, ppp, (int)sseeal.s_StartFrom_Second).AddSeconds(-1);
+                            filter.DateTo = new DateTime(year, month, (int)semiSal.s_StartFrom_Second).AddSeconds(-1);
                         }
                     }
                     else
                     {
                         // The B half runs up to one second before the first start day of the next
-                        // month. Example: s_StartFrom_First 1 ends it at the last day of month
-                        // ppp, 23:59:59. s_StartFrom_First is used as a day without clamping, so
-                        // it must exist in month ppp.
-                        filter.DateTo = new DateTime(year, ppp, (int)sseeal.s_StartFrom_First).AddMonths(1).AddSeconds(-1);
-                        if (sseeal.s_StartFrom_Second > DateTime.DaysInMonth(year, ppp))
+                        // month. Example: s_StartFrom_First 1 ends it at the last day of the
+                        // month, 23:59:59. s_StartFrom_First is used as a day without clamping, so
+                        // it must exist in that month.
+                        filter.DateTo = new DateTime(year, month, (int)semiSal.s_StartFrom_First).AddMonths(1).AddSeconds(-1);
+                        if (semiSal.s_StartFrom_Second > DateTime.DaysInMonth(year, month))
                         {
-                            filter.DateFrom = new DateTime(year, ppp, (short)DateTime.DaysInMonth(year, ppp));
+                            filter.DateFrom = new DateTime(year, month, (short)DateTime.DaysInMonth(year, month));
                         }
                         else
                         {
-                            filter.DateFrom = new DateTime(year, ppp, (int)sseeal.s_StartFrom_Second);
+                            filter.DateFrom = new DateTime(year, month, (int)semiSal.s_StartFrom_Second);
                         }
                     }
 
