@@ -569,7 +569,7 @@ namespace UI.Reports
         public void CallBack(PayParams payParams)
         {
             Employee emp = payParams.emp;
-            Filter2Class filter = payParams.filter as Filter2Class;
+            Filter2Class filter = payParams.filter;
             int year = filter.year;
             int period = filter.period;
             BelviFen.UI.PayAlgorithm.Algorithm.CalculateType type = payParams.type;
@@ -632,19 +632,19 @@ namespace UI.Reports
                     int month = (period + 1) / 2;
                     if (period % 2 == 1)
                     {
-                        filter.DateFrom = new DateTime(year, month, (int)semiSal.s_StartFrom_First);
+                        filter.DateFrom = new DateTime(year, month, semiSal.s_StartFrom_First);
 
                         // When the second start day is past the month's end, the A half ends one
                         // second before the last day begins. The B half below then starts on that
                         // last day, so the two halves still meet.
                         if (semiSal.s_StartFrom_Second > DateTime.DaysInMonth(year, month))
                         {
-                            filter.DateTo = new DateTime(year, month, (short)DateTime.DaysInMonth(year, month));
+                            filter.DateTo = new DateTime(year, month, DateTime.DaysInMonth(year, month));
                             filter.DateTo = filter.DateTo.AddSeconds(-1);
                         }
                         else
                         {
-                            filter.DateTo = new DateTime(year, month, (int)semiSal.s_StartFrom_Second).AddSeconds(-1);
+                            filter.DateTo = new DateTime(year, month, semiSal.s_StartFrom_Second).AddSeconds(-1);
                         }
                     }
                     else
@@ -653,14 +653,14 @@ namespace UI.Reports
                         // month. Example: s_StartFrom_First 1 ends it at the last day of the
                         // month, 23:59:59. s_StartFrom_First is used as a day without clamping, so
                         // it must exist in that month.
-                        filter.DateTo = new DateTime(year, month, (int)semiSal.s_StartFrom_First).AddMonths(1).AddSeconds(-1);
+                        filter.DateTo = new DateTime(year, month, semiSal.s_StartFrom_First).AddMonths(1).AddSeconds(-1);
                         if (semiSal.s_StartFrom_Second > DateTime.DaysInMonth(year, month))
                         {
-                            filter.DateFrom = new DateTime(year, month, (short)DateTime.DaysInMonth(year, month));
+                            filter.DateFrom = new DateTime(year, month, DateTime.DaysInMonth(year, month));
                         }
                         else
                         {
-                            filter.DateFrom = new DateTime(year, month, (int)semiSal.s_StartFrom_Second);
+                            filter.DateFrom = new DateTime(year, month, semiSal.s_StartFrom_Second);
                         }
                     }
 
@@ -683,21 +683,21 @@ namespace UI.Reports
                     // (30 days) gives 1 May to 30 May 23:59:59.
                     if (ssal.m_StartFrom > DateTime.DaysInMonth(year, period))
                     {
-                        filter.DateFrom = new DateTime(year, period, (short)DateTime.DaysInMonth(year, period));
+                        filter.DateFrom = new DateTime(year, period, DateTime.DaysInMonth(year, period));
                         filter.DateFrom = filter.DateFrom.AddDays(1);
                         if (ssal.m_StartFrom > DateTime.DaysInMonth(filter.DateFrom.Year, filter.DateFrom.Month))
                         {
-                            filter.DateTo = new DateTime(filter.DateFrom.Year, filter.DateFrom.Month, (short)DateTime.DaysInMonth(filter.DateFrom.Year, filter.DateFrom.Month));
+                            filter.DateTo = new DateTime(filter.DateFrom.Year, filter.DateFrom.Month, DateTime.DaysInMonth(filter.DateFrom.Year, filter.DateFrom.Month));
                             filter.DateTo = filter.DateTo.AddDays(1).AddSeconds(-1);
                         }
                         else
                         {
-                            filter.DateTo = new DateTime(filter.DateFrom.Year, filter.DateFrom.Month, (int)ssal.m_StartFrom).AddSeconds(-1);
+                            filter.DateTo = new DateTime(filter.DateFrom.Year, filter.DateFrom.Month, ssal.m_StartFrom).AddSeconds(-1);
                         }
                     }
                     else
                     {
-                        filter.DateFrom = new DateTime(year, period, (int)ssal.m_StartFrom);
+                        filter.DateFrom = new DateTime(year, period, ssal.m_StartFrom);
                         // Example: m_StartFrom 10 in month 3 gives 10 April 23:59:59 here, then 9
                         // April 23:59:59 below. With m_StartFrom 31 in month 1, AddMonths clamps
                         // to the end of February, +1 day gives 1 March, and -1s gives the last day
@@ -707,7 +707,7 @@ namespace UI.Reports
 
                         if (ssal.m_StartFrom <= DateTime.DaysInMonth(filter.DateTo.Year, filter.DateTo.Month))
                         {
-                            filter.DateTo = new DateTime(filter.DateTo.Year, filter.DateTo.Month, (int)ssal.m_StartFrom).AddSeconds(-1);
+                            filter.DateTo = new DateTime(filter.DateTo.Year, filter.DateTo.Month, ssal.m_StartFrom).AddSeconds(-1);
                         }
                     }
 
