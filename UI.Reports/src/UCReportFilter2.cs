@@ -428,16 +428,16 @@ namespace UI.Reports
 
         private List<int> GetSelectedEmpIds()
         {
-            int[] rowIds = gViewEmps.GetSelectedRows();
+            int[] rowHandles = gViewEmps.GetSelectedRows();
             List<Employee> empList = new List<Employee>();
 
-            if (rowIds != null)
+            if (rowHandles != null)
             {
-                foreach (int t in rowIds)
+                foreach (int rowHandle in rowHandles)
                 {
                     // GetDataSourceRowIndex turns the grid row handle into the list index, so
                     // sorting in the grid does not pick the wrong employee.
-                    empList.Add((gControlEmps.DataSource as List<Employee>)[gViewEmps.GetDataSourceRowIndex(t)]);
+                    empList.Add((gControlEmps.DataSource as List<Employee>)[gViewEmps.GetDataSourceRowIndex(rowHandle)]);
                 }
             }
             return empList.ConvertAll(emp => emp.id);
@@ -446,14 +446,14 @@ namespace UI.Reports
 
         private List<Employee> GetSelectedEmployees()
         {
-            int[] rowIds = gViewEmps.GetSelectedRows();
+            int[] rowHandles = gViewEmps.GetSelectedRows();
             List<Employee> empList = new List<Employee>();
 
-            if (rowIds != null)
+            if (rowHandles != null)
             {
-                foreach (int t in rowIds)
+                foreach (int rowHandle in rowHandles)
                 {
-                    empList.Add((gControlEmps.DataSource as List<Employee>)[gViewEmps.GetDataSourceRowIndex(t)]);
+                    empList.Add((gControlEmps.DataSource as List<Employee>)[gViewEmps.GetDataSourceRowIndex(rowHandle)]);
                 }
             }
 
