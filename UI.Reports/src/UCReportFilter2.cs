@@ -544,10 +544,10 @@ namespace UI.Reports
             }
             emps.ForEach(itemEmp =>
             {
-                itemEmp.department = departs.Find(aaa => itemEmp.department != null && aaa.id == itemEmp.department.id);
+                itemEmp.department = departs.Find(dep => itemEmp.department != null && dep.id == itemEmp.department.id);
                 // The first of the employee's own settings wins, as settings[0] does in
                 // LoadEmployees. If there is none, the department setting is inherited.
-                var es = eSalarySetting.Find(tmp1 => !tmp1.forDepartment && tmp1.ePin == itemEmp.emp_pin);
+                var es = eSalarySetting.Find(setting => !setting.forDepartment && setting.ePin == itemEmp.emp_pin);
 
                 if (es != null)
                 {
