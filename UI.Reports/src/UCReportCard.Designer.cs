@@ -66,7 +66,7 @@ namespace UI.Reports
             this.btnPicRightTop.Size = new System.Drawing.Size(16, 16);
             this.btnPicRightTop.TabIndex = 4;
             this.btnPicRightTop.Visible = false;
-            this.btnPicRightTop.Click += new System.EventHandler(this.btnPicTool_Click);
+            this.btnPicRightTop.Click += new System.EventHandler(this.btnPicRightTop_Click);
             this.btnPicRightTop.MouseLeave += new System.EventHandler(this.btnPicRightTop_MouseLeave);
             this.btnPicRightTop.MouseHover += new System.EventHandler(this.btnPicRightTop_MouseHover);
             this.btnPicRightTop.MouseMove += new System.Windows.Forms.MouseEventHandler(this.btnPicRightTop_MouseMove);

@@ -288,7 +288,7 @@ namespace UI.Reports
         /// <summary>
         /// Wired to btnPicRightTop in the designer.
         /// </summary>
-        private void btnPicTool_Click(object sender, EventArgs e)
+        private void btnPicRightTop_Click(object sender, EventArgs e)
         {
             if (OnRightTopClick != null)
             {
