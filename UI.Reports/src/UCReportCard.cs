@@ -278,7 +278,7 @@ namespace UI.Reports
             this.lblReportName.Text = this.txtReportName.Text;
             if (entity != null && entity.CardModel != null)
             {
-                entity.Title = (this.txtReportName.Text);
+                entity.Title = this.txtReportName.Text;
                 if (OnUpdate != null)
                     OnUpdate(entity);
             }
