@@ -9,11 +9,11 @@ namespace UI.Reports
         /// <summary>
         /// Writes the value only when the table has that column; otherwise the call does nothing.
         /// </summary>
-        public static void SetDataRowValue(this DataRow dr, string ColumnName, object value)
+        public static void SetDataRowValue(this DataRow dr, string columnName, object value)
         {
-            if (dr.Table.Columns.Contains(ColumnName))
+            if (dr.Table.Columns.Contains(columnName))
             {
-                dr[ColumnName] = value;
+                dr[columnName] = value;
             }
         }
     }
