@@ -10,16 +10,16 @@ namespace UI.Reports
     /// </summary>
     public class LockObject
     {
-        private object obj;
+        private object objLock;
         public LockObject()
         {
-            this.obj = new object();
+            this.objLock = new object();
         }
         public object ObjLock
         {
             get
             {
-                return obj;
+                return objLock;
             }
         }
         public bool Locked { get; set; }
