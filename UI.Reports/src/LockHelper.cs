@@ -32,13 +32,13 @@ namespace UI.Reports
         /// <summary>
         /// 加锁并执行delegate委托函数
         /// </summary>
-        /// <param name="obj">锁对象</param>
+        /// <param name="lockObject">锁对象</param>
         /// <param name="wait">是否等待解锁</param>
         /// <param name="action">必须执行的代码</param>
-        public static T Lock<T>(LockObject obj, bool wait, ActionEx<T> action)
+        public static T Lock<T>(LockObject lockObject, bool wait, ActionEx<T> action)
         {
-            // A null obj or action returns default(T) without running anything.
-            if (obj == null || action == null)
+            // A null lockObject or action returns default(T) without running anything.
+            if (lockObject == null || action == null)
             {
                 return default(T);
             }
@@ -46,13 +46,13 @@ namespace UI.Reports
             // default(T); taking the lock at once is the test, so two such calls never both run.
             // The caller cannot tell this from a real default result.
             if(!wait){
-                if(obj.Locked || !Monitor.TryEnter(obj.ObjLock)){
+                if(lockObject.Locked || !Monitor.TryEnter(lockObject.ObjLock)){
                     return default(T);
                 }
             }
-            lock (obj.ObjLock)
+            lock (lockObject.ObjLock)
             {
-                obj.Locked = true;
+                lockObject.Locked = true;
                 try
                 {
                     return action();
@@ -65,34 +65,34 @@ namespace UI.Reports
                 {
                     // Locked is cleared in finally, so it is false again after action throws, and
                     // the exception still reaches the caller.
-                    obj.Locked = false;
-                    if (!wait) Monitor.Exit(obj.ObjLock);
+                    lockObject.Locked = false;
+                    if (!wait) Monitor.Exit(lockObject.ObjLock);
                 }
             }
         }
         /// <summary>
         /// 加锁并执行delegate委托函数
         /// </summary>
-        /// <param name="obj">锁对象</param>
+        /// <param name="lockObject">锁对象</param>
         /// <param name="wait">是否等待解锁</param>
         /// <param name="action">必须执行的代码</param>
-        public static void Lock(LockObject obj, bool wait, Action action)
+        public static void Lock(LockObject lockObject, bool wait, Action action)
         {
             // Same rules as the generic overload, but without a result.
-            if (obj == null || action == null)
+            if (lockObject == null || action == null)
             {
                 return;
             }
             if (!wait)
             {
-                if (obj.Locked || !Monitor.TryEnter(obj.ObjLock))
+                if (lockObject.Locked || !Monitor.TryEnter(lockObject.ObjLock))
                 {
                     return;
                 }
             }
-            lock (obj.ObjLock)
+            lock (lockObject.ObjLock)
             {
-                obj.Locked = true;
+                lockObject.Locked = true;
                 try
                 {
                     action();
@@ -103,8 +103,8 @@ namespace UI.Reports
                 }
                 finally
                 {
-                    obj.Locked = false;
-                    if (!wait) Monitor.Exit(obj.ObjLock);
+                    lockObject.Locked = false;
+                    if (!wait) Monitor.Exit(lockObject.ObjLock);
                 }
             }
         }
