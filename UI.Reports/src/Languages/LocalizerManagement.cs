@@ -56,18 +56,18 @@ namespace UI.Reports.Languages
         }
 
         public static string GetLocalizedString(DevExpress.XtraPrinting.Localization.PreviewStringId id
-                                                      , Func<DevExpress.XtraPrinting.Localization.PreviewStringId, string> _base)
+                                                      , Func<DevExpress.XtraPrinting.Localization.PreviewStringId, string> baseLookup)
         {
             string str = string.Empty;
             try
             {
                 // The built-in text is the default when the key is absent; a null res throws and
                 // lands in the catch.
-                str = res.GetString(id.ToString(), _base(id));
+                str = res.GetString(id.ToString(), baseLookup(id));
             }
             catch
             {
-                str = _base(id);
+                str = baseLookup(id);
             }
             // Writes the result back under the same key; this runs outside the try, so a null res
             // throws to the caller.
@@ -77,16 +77,16 @@ namespace UI.Reports.Languages
 
 
         public static string GetLocalizedString(DevExpress.XtraReports.Localization.ReportStringId id
-                                                     , Func<DevExpress.XtraReports.Localization.ReportStringId, string> _base)
+                                                     , Func<DevExpress.XtraReports.Localization.ReportStringId, string> baseLookup)
         {
             string str = string.Empty;
             try
             {
-                str = res.GetString(id.ToString(), _base(id));
+                str = res.GetString(id.ToString(), baseLookup(id));
             }
             catch
             {
-                str = _base(id);
+                str = baseLookup(id);
             }
 
             res.SetString(id.ToString(), str);
