@@ -18,7 +18,7 @@ namespace UI.Reports
             {
                 // A zero maximum divides by one instead, so Rate is Value itself; Abs keeps the
                 // rate non-negative.
-                return (double)Math.Abs((double)Value / (double)(MaxValue == 0 ? 1 : MaxValue));
+                return Math.Abs((double)Value / (double)(MaxValue == 0 ? 1 : MaxValue));
             }
         }
     }
