@@ -675,10 +675,9 @@ namespace UI.Reports
         /// </summary>
         private void DateFrom_EvaluateBinding(object sender, BindingEventArgs e)
         {
-            if (e.Value != null && e.Value is DateTime)
+            if (e.Value is DateTime dt)
             {
-                DateTime? dt = e.Value as DateTime?;
-                e.Value = dt.Value.GetReportDateString();
+                e.Value = dt.GetReportDateString();
             }
         }
 
@@ -687,10 +686,9 @@ namespace UI.Reports
         /// </summary>
         private void DateTo_EvaluateBinding(object sender, BindingEventArgs e)
         {
-            if (e.Value != null && e.Value is DateTime)
+            if (e.Value is DateTime dt)
             {
-                DateTime? dt = e.Value as DateTime?;
-                e.Value = dt.Value.GetReportDateString();
+                e.Value = dt.GetReportDateString();
             }
         }
 
