@@ -529,10 +529,10 @@ namespace UI.Reports
                 List<PayrollRecord> prs = new List<PayrollRecord>();
                 PayrollRecordBLL prBLL = new PayrollRecordBLL();
 
-                int x = 0;
+                int readCount = 0;
                 filter.SelectedEmps.ForEach(emp =>
                 {
-                    x++;
+                    readCount++;
                     var pa = new PayParams()
                     {
                         emp = emp,
@@ -554,7 +554,7 @@ namespace UI.Reports
                     {
                         Period = ReportViewPeriod.ReadDataFromDataService,
                         MaxValue = filter.SelectedEmps.Count,
-                        Value = x
+                        Value = readCount
                     });
                 });
                 OnIncrease(new ProgressEvents()
