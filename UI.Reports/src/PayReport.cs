@@ -505,7 +505,7 @@ namespace UI.Reports
 
                 //get data
 
-                System.Collections.Generic.List<PayrollRecord> list = new PayrollRecordBLL().getPayrollRecords(filter.SelectedEmps, filter.DateFrom, filter.DateTo);
+                List<PayrollRecord> list = new PayrollRecordBLL().getPayrollRecords(filter.SelectedEmps, filter.DateFrom, filter.DateTo);
                 OnIncrease(new ProgressEvents()
                 {
                     Period = ReportViewPeriod.ReadDataFromDataService,
