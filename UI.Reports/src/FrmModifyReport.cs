@@ -131,9 +131,9 @@ namespace UI.Reports
             {
                 foreach (var item in cmbReportName.Properties.Items)
                 {
-                    if (item is ComboxItem && (item as ComboxItem).Value == (int)report.reportType)
+                    if (item is ComboxItem comboItem && comboItem.Value == (int)report.reportType)
                     {
-                        selItem = item as ComboxItem;
+                        selItem = comboItem;
                         break;
                     }
                 }
@@ -171,9 +171,8 @@ namespace UI.Reports
         /// </summary>
         private void cmbReportName_SelectedValueChanged(object sender, System.EventArgs e)
         {
-            if (cmbReportName.SelectedItem != null && cmbReportName.SelectedItem is ComboxItem)
+            if (cmbReportName.SelectedItem is ComboxItem item)
             {
-                ComboxItem item = cmbReportName.SelectedItem as ComboxItem;
                 LoadReportFields((ReportDataSource)item.Value);
                 LoadReport();
             }
@@ -274,9 +273,9 @@ namespace UI.Reports
                 ComboxItem selItem = null;
                 foreach (var item in cmbDateType.Properties.Items)
                 {
-                    if (item is ComboxItem && (item as ComboxItem).Value == (int)report.DType)
+                    if (item is ComboxItem comboItem && comboItem.Value == (int)report.DType)
                     {
-                        selItem = item as ComboxItem;
+                        selItem = comboItem;
                         break;
                     }
                 }
@@ -384,9 +383,9 @@ namespace UI.Reports
         /// <summary>日期类型</summary>
         private void cmbDateFormat_SelectedValueChanged(object sender, System.EventArgs e)
         {
-            if (cmbDateType.SelectedItem != null && cmbDateType.SelectedItem is ComboxItem)
+            if (cmbDateType.SelectedItem is ComboxItem dateItem)
             {
-                DateType dType = (DateType)(cmbDateType.SelectedItem as ComboxItem).Value;
+                DateType dType = (DateType)dateItem.Value;
                 // Only the Custom option lets the user edit the range. Selecting it resets both
                 // dates to now.
                 if (dType == DateType.Custom)
