@@ -310,9 +310,9 @@ namespace UI.Reports
             //#一、默认列不选择
             foreach (CheckedListBoxItem item in chkListBoxFields.Items)
             {
-                if (item.Value is CheckItem)
+                if (item.Value is CheckItem checkItem)
                 {
-                    if (!((item.Value as CheckItem).Value as CustomAttribute).CheckStateFixed)
+                    if (!(checkItem.Value as CustomAttribute).CheckStateFixed)
                     {
                         item.CheckState = CheckState.Unchecked;
                     }
@@ -328,9 +328,9 @@ namespace UI.Reports
             ((System.Collections.ICollection)chkListBoxFields.Items).CopyTo(cpArr, 0);
             // The saved fields are placed in the order of their Sort, so that no later insert
             // shifts a field that is already in its place.
-            Func<object, int> savedSort = o =>
+            Func<object, int> savedSort = entry =>
             {
-                var ca = o is CheckedListBoxItem && (o as CheckedListBoxItem).Value is CheckItem ? ((o as CheckedListBoxItem).Value as CheckItem).Value as CustomAttribute : null;
+                var ca = entry is CheckedListBoxItem listItem && listItem.Value is CheckItem checkItem ? checkItem.Value as CustomAttribute : null;
                 var sf = ca == null ? null : list.Find(si => si.fieldKey == ca.FieldKey);
                 return sf == null ? int.MaxValue : sf.Sort;
             };
@@ -339,12 +339,11 @@ namespace UI.Reports
             {
                 if (temp != null)
                 {
-                    if (temp is CheckedListBoxItem)
+                    if (temp is CheckedListBoxItem item)
                     {
-                        var item = temp as CheckedListBoxItem;
-                        if (item.Value is CheckItem)
+                        if (item.Value is CheckItem checkItem)
                         {
-                            var ca = (item.Value as CheckItem).Value as CustomAttribute;
+                            var ca = checkItem.Value as CustomAttribute;
                             if (ca != null)
                             {
                                 var selField = list.Find(si => si.fieldKey == ca.FieldKey);
