@@ -370,12 +370,12 @@ namespace UI.Reports
         /// <summary>
         /// 显示弹窗
         /// </summary>
-        /// <param name="_report"></param>
+        /// <param name="report"></param>
         /// <returns></returns>
-        public DialogResult ShowDialog(TableReport _report)
+        public DialogResult ShowDialog(TableReport report)
         {
             // The report must be stored before showing, because FrmModifyReport_Load reads it.
-            report = _report;
+            this.report = report;
             return this.ShowDialog();
         }
 
