@@ -477,10 +477,9 @@ namespace UI.Reports
             {
                 for (int i = 0; i < selList.Count; i++)
                 {
-                    var temp = selList[i];
-                    if (temp is CheckItem)
+                    if (selList[i] is CheckItem checkItem)
                     {
-                        var ca = (temp as CheckItem).Value as CustomAttribute;
+                        var ca = checkItem.Value as CustomAttribute;
                         var report_si = formList.Find(p => p.fieldKey == ca.FieldKey);
                         if (report_si != null)
                         {
