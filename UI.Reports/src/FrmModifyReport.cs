@@ -469,7 +469,7 @@ namespace UI.Reports
             // Copy the saved fields before clearing, so existing ReportField objects can be reused
             // for fields that stay checked. Unchecked fields are dropped from the list and are not
             // saved as unchecked.
-            var formList = report.reportFieldList.ToListExt();
+            var savedFields = report.reportFieldList.ToListExt();
             report.reportFieldList.Clear();
 
             var selList = chkListBoxFields.Items.GetCheckedValues();
@@ -480,17 +480,17 @@ namespace UI.Reports
                     if (selList[i] is CheckItem checkItem)
                     {
                         var ca = checkItem.Value as CustomAttribute;
-                        var report_si = formList.Find(p => p.fieldKey == ca.FieldKey);
-                        if (report_si != null)
+                        var savedField = savedFields.Find(p => p.fieldKey == ca.FieldKey);
+                        if (savedField != null)
                         {
                             //显示选中的列
-                            report_si.Checked = true;
+                            savedField.Checked = true;
                             // Sort is the position among checked fields only. For example, checked
                             // items at list rows 0, 2 and 5 get Sort 0, 1 and 2.
-                            report_si.Sort = i;
+                            savedField.Sort = i;
                             // Each field points back to its owning report, whether reused or new.
-                            report_si.report = report;
-                            report.reportFieldList.Add(report_si);
+                            savedField.report = report;
+                            report.reportFieldList.Add(savedField);
                         }
                         else
                         {
