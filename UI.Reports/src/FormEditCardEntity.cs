@@ -40,16 +40,15 @@ namespace UI.Reports
                     };
                 if (value != null)
                 {
-                    CardEntity ce = value as CardEntity;
-                    if (!string.IsNullOrWhiteSpace(ce.NormalImgFile))
+                    if (!string.IsNullOrWhiteSpace(value.NormalImgFile))
                     {
-                        card.NormalImage = ce.NormalImgFile.StartsWith("$") ? ResourceExtend.GetImage(ce.NormalImgFile.TrimStart('$')) 
-                            : ResourceExtend.GetImageEx(ce.NormalImgFile);
+                        card.NormalImage = value.NormalImgFile.StartsWith("$") ? ResourceExtend.GetImage(value.NormalImgFile.TrimStart('$')) 
+                            : ResourceExtend.GetImageEx(value.NormalImgFile);
                     }
-                    if (!string.IsNullOrWhiteSpace(ce.ActiveImgFile))
+                    if (!string.IsNullOrWhiteSpace(value.ActiveImgFile))
                     {
-                        card.ActiveImage = ce.ActiveImgFile.StartsWith("$") ? ResourceExtend.GetImage(ce.ActiveImgFile.TrimStart('$'))
-                            : ResourceExtend.GetImageEx(ce.ActiveImgFile);
+                        card.ActiveImage = value.ActiveImgFile.StartsWith("$") ? ResourceExtend.GetImage(value.ActiveImgFile.TrimStart('$'))
+                            : ResourceExtend.GetImageEx(value.ActiveImgFile);
                     }
                 }
             }
