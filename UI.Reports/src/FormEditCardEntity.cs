@@ -77,7 +77,7 @@ namespace UI.Reports
         /// is not in the list (none, or a picture file of its own); the preview is cleared and
         /// Save keeps the stored name.
         /// </summary>
-        int index1 = 0;
+        int normalIndex = 0;
         /// <summary>
         /// The stored name arrives without its "$" prefix, so it can match the plain entries in
         /// Pics.
@@ -90,23 +90,23 @@ namespace UI.Reports
                 {
                     if (Pics[i] == fileName)
                     {
-                        index1 = i;
+                        normalIndex = i;
                         break;
                     }
                 }
             }
             else
             {
-                index1 = -1;
+                normalIndex = -1;
             }
             SetNormalImage();
         }
 
         /// <summary>
         /// This is the position of the active picture in Pics. It follows the same -1 rule as
-        /// index1.
+        /// normalIndex.
         /// </summary>
-        int index2 = 0;
+        int activeIndex = 0;
         private void SetCurrentActiveImage(string fileName)
         {
             if (Pics.Contains(fileName))
@@ -115,14 +115,14 @@ namespace UI.Reports
                 {
                     if (Pics[i] == fileName)
                     {
-                        index2 = i;
+                        activeIndex = i;
                         break;
                     }
                 }
             }
             else
             {
-                index2 = -1;
+                activeIndex = -1;
             }
             SetActiveImage();
         }
@@ -133,9 +133,9 @@ namespace UI.Reports
         /// </summary>
         private void SetNormalImage()
         {
-            if (index1 >= 0 && index1 < Pics.Length)
+            if (normalIndex >= 0 && normalIndex < Pics.Length)
             {
-                picNormalImage.Image = ResourceExtend.GetImage(Pics[index1]);
+                picNormalImage.Image = ResourceExtend.GetImage(Pics[normalIndex]);
             }
             else
             {
@@ -156,9 +156,9 @@ namespace UI.Reports
         /// </summary>
         private void btnForward1_Click(object sender, EventArgs e)
         {
-            if (index1 > 0)
+            if (normalIndex > 0)
             {
-                index1--;
+                normalIndex--;
             }
             SetNormalImage();
         }
@@ -168,18 +168,18 @@ namespace UI.Reports
         /// </summary>
         private void btnNext1_Click(object sender, EventArgs e)
         {
-            if (index1 < Pics.Length - 1)
+            if (normalIndex < Pics.Length - 1)
             {
-                index1++;
+                normalIndex++;
             }
             SetNormalImage();
         }
 
         private void SetActiveImage()
         {
-            if (index2 >= 0 && index2 < Pics.Length)
+            if (activeIndex >= 0 && activeIndex < Pics.Length)
             {
-                picActiveImage.Image = ResourceExtend.GetImage(Pics[index2]);
+                picActiveImage.Image = ResourceExtend.GetImage(Pics[activeIndex]);
             }
             else
             {
@@ -195,18 +195,18 @@ namespace UI.Reports
 
         private void btnForward2_Click(object sender, EventArgs e)
         {
-            if (index2 > 0)
+            if (activeIndex > 0)
             {
-                index2--;
+                activeIndex--;
             }
             SetActiveImage();
         }
 
         private void btnNext2_Click(object sender, EventArgs e)
         {
-            if (index2 < Pics.Length - 1)
+            if (activeIndex < Pics.Length - 1)
             {
-                index2++;
+                activeIndex++;
             }
             SetActiveImage();
         }
@@ -292,18 +292,18 @@ namespace UI.Reports
 
                 // The "$" prefix is added again so that the Entity setter later loads the picture
                 // as a built-in resource.
-                if (index1 >= 0 && index1 < Pics.Length)
+                if (normalIndex >= 0 && normalIndex < Pics.Length)
                 {
-                    Entity.NormalImgFile = "$" + Pics[index1];
+                    Entity.NormalImgFile = "$" + Pics[normalIndex];
                 }
                 else
                 {
                     Entity.NormalImgFile = Entity.NormalImgFile ?? string.Empty;
                 }
 
-                if (index2 >= 0 && index2 < Pics.Length)
+                if (activeIndex >= 0 && activeIndex < Pics.Length)
                 {
-                    Entity.ActiveImgFile = "$" + Pics[index2];
+                    Entity.ActiveImgFile = "$" + Pics[activeIndex];
                 }
                 else
                 {
