@@ -286,7 +286,7 @@ namespace UI.Reports
             if (Entity != null)
             {
                 Entity.Title = txtBTitle.Text;
-                Entity.DType = (BelviFen.Entities.Report.Dynamic.DateType)((cmbDateType.SelectedItem as ComboxItem).Value as int?);
+                Entity.DType = (BelviFen.Entities.Report.Dynamic.DateType)(cmbDateType.SelectedItem as ComboxItem).Value;
                 Entity.DateFrom = dateFrom.DateTime;
                 Entity.DateTo = dateTo.DateTime;
 
@@ -322,12 +322,12 @@ namespace UI.Reports
 
         private void cmbDateType_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (cmbDateType.SelectedItem != null && cmbDateType.SelectedItem is ComboxItem)
+            if (cmbDateType.SelectedItem is ComboxItem dateItem)
             {
-                BelviFen.Entities.Report.Dynamic.DateType dtp = (BelviFen.Entities.Report.Dynamic.DateType)((cmbDateType.SelectedItem as ComboxItem).Value as int?);
+                BelviFen.Entities.Report.Dynamic.DateType dateType = (BelviFen.Entities.Report.Dynamic.DateType)dateItem.Value;
                 // Choosing Custom enables both dates and starts them at the current time. Any
                 // other type keeps the current dates but locks them.
-                if (dtp == BelviFen.Entities.Report.Dynamic.DateType.Custom)
+                if (dateType == BelviFen.Entities.Report.Dynamic.DateType.Custom)
                 {
                     this.dateFrom.Enabled = true;
                     this.dateFrom.DateTime = DateTime.Now;
