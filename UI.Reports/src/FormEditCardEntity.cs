@@ -228,21 +228,21 @@ namespace UI.Reports
             if (Entity != null)
             {
                 txtBTitle.Text = this.Entity.Title;
-                object oCmb = null;
-                foreach (var c in cmbDateType.Properties.Items)
+                ComboxItem selItem = null;
+                foreach (var item in cmbDateType.Properties.Items)
                 {
-                    if (c != null && c is ComboxItem && (c as ComboxItem).Value == (int)Entity.DType)
+                    if (item is ComboxItem comboItem && comboItem.Value == (int)Entity.DType)
                     {
-                        oCmb = c;
+                        selItem = comboItem;
                         break;
                     }
                 }
 
-                if (oCmb != null)
+                if (selItem != null)
                 {
                     // Setting the selection raises SelectedValueChanged. For Custom, that resets
                     // both dates to now, so the stored dates must be assigned after this.
-                    cmbDateType.SelectedItem = oCmb;
+                    cmbDateType.SelectedItem = selItem;
                 }
                 else
                 {
