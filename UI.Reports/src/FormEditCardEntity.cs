@@ -216,10 +216,10 @@ namespace UI.Reports
             // The label for each DateType is looked up under "CustomDate_" plus its numeric value,
             // and the enum name is passed as the second argument. For example, value 3 uses the
             // key "CustomDate_3".
-            foreach (var v in Enum.GetValues(typeof(BelviFen.Entities.Report.Dynamic.DateType)))
+            foreach (BelviFen.Entities.Report.Dynamic.DateType type in Enum.GetValues(typeof(BelviFen.Entities.Report.Dynamic.DateType)))
             {
-                cmbDateType.Properties.Items.Add(new ComboxItem((int)v,
-                    crm.GetString("CustomDate_" + (int)v, ((BelviFen.Entities.Report.Dynamic.DateType)v).ToString())));
+                cmbDateType.Properties.Items.Add(new ComboxItem((int)type,
+                    crm.GetString("CustomDate_" + (int)type, type.ToString())));
             }
         }
 
