@@ -136,7 +136,7 @@ namespace UI.Reports
             }
             else if (this._emps != null)
             {
-                this._emps.ForEach(a => selectedEmpList.Add(new Employee { id = a }));
+                this._emps.ForEach(empId => selectedEmpList.Add(new Employee { id = empId }));
             }
 
             // With neither a group nor an id list given, every employee starts checked.
@@ -181,10 +181,10 @@ namespace UI.Reports
             {
                 // Focuses the group the dialog was opened with, if it is still among the stored
                 // groups.
-                var n = groupList.FindIndex(a => a.id == this._group.id);
-                if (n > -1)
+                var index = groupList.FindIndex(g => g.id == this._group.id);
+                if (index > -1)
                 {
-                    this.gridView1.FocusedRowHandle = n;
+                    this.gridView1.FocusedRowHandle = index;
                 }
             }
         }
@@ -257,7 +257,7 @@ namespace UI.Reports
                     // Writes the same trailing-comma format that InitCheckedEmp and LoadGroup read
                     // back. Ids 3 and 7 become "3,7,", and no checked employees give an empty
                     // string.
-                    this.GetSelectedEmployeeID().ForEach(a => employees += a + ",");
+                    this.GetSelectedEmployeeID().ForEach(empId => employees += empId + ",");
                     this.currentGroup.employees = employees;
 
                     // An id of 0 marks a group that has not been stored yet, so it is created
