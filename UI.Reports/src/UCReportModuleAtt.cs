@@ -65,20 +65,20 @@ namespace UI.Reports
         protected override void InitControl()
         {
             base.InitControl();
-            UCReportFilter1 newLCtrl = new UCReportFilter1();
-            newLCtrl.Location = new System.Drawing.Point(15, 2);
-            newLCtrl.Size = new System.Drawing.Size(735, 21);
-            newLCtrl.Visible = true;
-            AddFilterControl(newLCtrl);
+            UCReportFilter1 filter = new UCReportFilter1();
+            filter.Location = new System.Drawing.Point(15, 2);
+            filter.Size = new System.Drawing.Size(735, 21);
+            filter.Visible = true;
+            AddFilterControl(filter);
 
             // Filter captions are translation keys with an empty default, so a missing key shows
             // an empty caption.
-            newLCtrl.Button1Text = GetText("btnSelectReportEmp.Text", "");
-            newLCtrl.SetSelectAllText(GetText("cmbItemAll", ""));
-            newLCtrl.SetSelectCustomText(GetText("Custom", ""));
-            newLCtrl.Label1Text = GetText("lblTimeFrom.Text", "");
-            newLCtrl.Label2Text = GetText("lblTimeTo.Text", "");
-            ucReportFilter = newLCtrl;
+            filter.Button1Text = GetText("btnSelectReportEmp.Text", "");
+            filter.SetSelectAllText(GetText("cmbItemAll", ""));
+            filter.SetSelectCustomText(GetText("Custom", ""));
+            filter.Label1Text = GetText("lblTimeFrom.Text", "");
+            filter.Label2Text = GetText("lblTimeTo.Text", "");
+            ucReportFilter = filter;
 
         }
 
