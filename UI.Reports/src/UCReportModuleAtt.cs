@@ -819,9 +819,9 @@ namespace UI.Reports
                                 DateTime dt = (DateTime)dr["operator_timeDateTime"];
                                 dr["operator_time"] = GetDateTimeString(dt);
                             }
-                            string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                            string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                            dr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                            string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                            string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                            dr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
                             // A DBNull code reads as empty text, which parses to 0 and is looked
                             // up as code 0. A code with no matching work code gets an empty name.
                             if (dr["workcodei"] != null)
@@ -1479,9 +1479,9 @@ namespace UI.Reports
                         int progressStep = (int)(ProgressMaximumValue * (end - begin) / dls.Count);
                         foreach (DataRow dr in dls)
                         {
-                            string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                            string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                            dr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                            string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                            string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                            dr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
                             if (absentdt.Columns.Contains("att_dateDateTime") && dr["att_dateDateTime"] != null && !(dr["att_dateDateTime"] is DBNull))
                             {
                                 DateTime dt = (DateTime)dr["att_dateDateTime"];
@@ -1620,9 +1620,9 @@ namespace UI.Reports
                             Employee emp = filter.SelectedEmps.Find(new Predicate<Employee>(p => p.id == eid));
                             List<ScheduleDetail> empSchedule = null;
 
-                            string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                            string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                            dr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                            string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                            string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                            dr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
 
                             // A row without att_dateDateTime keeps date as DateTime.Now and gets
                             // no schedule, because the schedule lookup sits inside that branch.
@@ -1781,9 +1781,9 @@ namespace UI.Reports
                         int progressStep = (int)(ProgressMaximumValue * (end - begin) / dls.Count);
                         foreach (DataRow dr in dls)
                         {
-                            string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                            string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                            dr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                            string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                            string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                            dr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
                             if (workTimedt.Columns.Contains("att_dateDateTime") && dr["att_dateDateTime"] != null && !(dr["att_dateDateTime"] is DBNull))
                             {
                                 DateTime dt = (DateTime)dr["att_dateDateTime"];
@@ -2017,9 +2017,9 @@ namespace UI.Reports
                         int progressStep = (int)(ProgressMaximumValue * (end - begin) / dls.Count);
                         foreach (DataRow dr in dls)
                         {
-                            string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                            string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                            dr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                            string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                            string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                            dr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
                             // This lookup matches att_date in the form the summary query returned
                             // it. It has to run before att_date is rewritten as display text
                             // further down; after that rewrite the filter would compare against
@@ -2138,9 +2138,9 @@ namespace UI.Reports
                         int progressStep = (int)(ProgressMaximumValue * (end - begin) / dls.Count);
                         foreach (DataRow dr in dls)
                         {
-                            string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                            string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                            dr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                            string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                            string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                            dr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
                             // As with check-in, the detail lookup must come before att_date is
                             // turned into display text below, because the details table still
                             // holds att_date in the query's own form.
@@ -2416,9 +2416,9 @@ namespace UI.Reports
                         int progressStep = (int)(ProgressMaximumValue * (end - begin) / dls.Count);
                         foreach (DataRow dr in dls)
                         {
-                            string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                            string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                            dr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                            string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                            string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                            dr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
                             DateTime bdt;
                             DateTime edt;
                             if (employeeEdt.Columns.Contains("exception_dateDateTime") && dr["exception_dateDateTime"] != null && !(dr["exception_dateDateTime"] is DBNull))
@@ -2586,9 +2586,9 @@ namespace UI.Reports
                                 {
                                     DataRow ndr = revisePunchdt.NewRow();
                                     ndr["emp_pin"] = dr["emp_pin"];
-                                    string fir = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
-                                    string end0 = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
-                                    ndr["emp_Name"] = new EmployeeName() { emp_firstname = fir, emp_lastname = end0 }.Fullname;
+                                    string firstName = dr["emp_firstname"] == null ? "" : dr["emp_firstname"].ToString();
+                                    string lastName = dr["emp_lastname"] == null ? "" : dr["emp_lastname"].ToString();
+                                    ndr["emp_Name"] = new EmployeeName() { emp_firstname = firstName, emp_lastname = lastName }.Fullname;
                                     ndr["dept_Name"] = dr["dept_name"];
                                     if (dr.Table.Columns.Contains("att_dateDateTime") && dr["att_dateDateTime"] != null && !(dr["att_dateDateTime"] is DBNull))
                                     {
