@@ -885,7 +885,7 @@ namespace UI.Reports
                     double eachStep0 = end - begin;
                     // One eighth of this call's slice is set aside for building the schema. For
                     // 0.1 to 0.9 that is 0.8 / 8 = 0.1.
-                    double realStep0 = (eachStep0 / 8d * ((double)1));
+                    double realStep0 = eachStep0 / 8d;
                     DataTable udfrdt = new DataTable();
                     // When a Table2 already exists, its columns are reused as they are, and no
                     // schema share is spent, so realStep drops to 0.
@@ -952,7 +952,7 @@ namespace UI.Reports
                                         }
                                         return eq;
                                     });
-                                    SumValueType valueType = (SumValueType)a.Value.SType;
+                                    SumValueType valueType = a.Value.SType;
                                     switch (valueType)
                                     {
                                         case SumValueType.Normal:
@@ -988,7 +988,7 @@ namespace UI.Reports
                                         {
                                             return;
                                         }
-                                        CountType cType = (CountType)a.Value.CType;
+                                        CountType cType = a.Value.CType;
                                         switch (cType)
                                         {
                                             case CountType.None:
@@ -1055,7 +1055,7 @@ namespace UI.Reports
                     #region DT_UserDailyFormatReportDynamic
 
                     double eachStep1 = end - begin;
-                    double realStep1 = (eachStep1 / 8d * ((double)1));
+                    double realStep1 = eachStep1 / 8d;
                     DataTable udfrdt1 = new DataTable();
                     if (ds.Tables.Contains("Table2"))
                     {
@@ -2194,7 +2194,7 @@ namespace UI.Reports
                     #region DT_EmployeeSchedulesInfo
 
                     double eachStep2 = end - begin;
-                    double realStep2 = (eachStep2 / 8d * ((double)1));
+                    double realStep2 = eachStep2 / 8d;
                     DataTable schedulif = new DataTable();
                     if (ds.Tables.Contains("Table2"))
                     {
@@ -2475,7 +2475,7 @@ namespace UI.Reports
                     #region DT_ManualPunchCardsInfo
 
                     double eachStep3 = end - begin;
-                    double realStep3 = (eachStep3 / 8d * ((double)1));
+                    double realStep3 = eachStep3 / 8d;
                     DataTable revisePunchdt = new DataTable();
                     if (ds.Tables.Contains("Table2"))
                     {
@@ -2736,7 +2736,7 @@ namespace UI.Reports
                 case ReportDataSource.DT_UserDailyFormatReportSignCount:
                     #region DT_UserDailyFormatReportSignCount
                     double eachStep4 = end - begin;
-                    double realStep4 = (eachStep4 / 8d * ((double)1));
+                    double realStep4 = eachStep4 / 8d;
                     // The range is capped to 31 days because the table has only Day1 to Day31.
                     // From the 1st to the 31st is 30 days and is kept. From the 1st to the 15th of
                     // the next month is cut to DateFrom + 30. The cut is written back into the
@@ -2913,7 +2913,7 @@ namespace UI.Reports
                 case ReportDataSource.DT_UserDailyFormatReportDynamic:
                     #region dynamic init data
                     double eachStep = end - begin;
-                    double realStep = (eachStep / 8d * ((double)1));
+                    double realStep = eachStep / 8d;
                     TableReport customReport = rparams.report;
                     DataTable table = new DataTable();
                     // Table2 is built only for a report that has fields. Without any, table stays
@@ -3130,7 +3130,7 @@ namespace UI.Reports
                                             // have been taken from sum. Moving this switch above
                                             // them would feed duration text into GetSumValue,
                                             // which reads non-numeric text as 0.
-                                            SumValueType valueType = (SumValueType)a.Value.SType;
+                                            SumValueType valueType = a.Value.SType;
                                             switch (valueType)
                                             {
                                                 case SumValueType.Normal:
@@ -3161,7 +3161,7 @@ namespace UI.Reports
                                                 {
                                                     return;
                                                 }
-                                                CountType cType = (CountType)a.Value.CType;
+                                                CountType cType = a.Value.CType;
                                                 switch (cType)
                                                 {
                                                     case CountType.None:
@@ -3862,13 +3862,13 @@ namespace UI.Reports
                             if (table.Columns.Contains(a.Value.FieldKey) && a.Value.Sum && statistics.ContainsKey(a.Value.FieldKey))
                             {
                                 long sv = (long)GetSumValue(statistics[a.Value.FieldKey]);
-                                SumValueType valueType = (SumValueType)a.Value.SType;
+                                SumValueType valueType = a.Value.SType;
                                 switch (valueType)
                                 {
                                     case SumValueType.Normal:
                                         break;
                                     case SumValueType.HourMinute:
-                                        statistics[a.Value.FieldKey] = DateTimeExtend.ConvertMinutes((decimal)sv, rparams.DurationFormat);
+                                        statistics[a.Value.FieldKey] = DateTimeExtend.ConvertMinutes(sv, rparams.DurationFormat);
                                         break;
                                     default:
                                         break;
@@ -3884,13 +3884,13 @@ namespace UI.Reports
                             if (table.Columns.Contains(a.Value.FieldKey) && a.Value.Sum && statistics.ContainsKey(a.Value.FieldKey))
                             {
                                 long sv = (long)GetSumValue(statistics[a.Value.FieldKey]);
-                                SumValueType valueType = (SumValueType)a.Value.SType;
+                                SumValueType valueType = a.Value.SType;
                                 switch (valueType)
                                 {
                                     case SumValueType.Normal:
                                         break;
                                     case SumValueType.HourMinute:
-                                        statistics[a.Value.FieldKey] = DateTimeExtend.ConvertMinutes((decimal)sv, rparams.DurationFormat);
+                                        statistics[a.Value.FieldKey] = DateTimeExtend.ConvertMinutes(sv, rparams.DurationFormat);
                                         break;
                                     default:
                                         break;
@@ -3908,12 +3908,12 @@ namespace UI.Reports
                     // Item2 holds the report-wide totals as text per field key, and Item3 holds
                     // the counted values per field key. Both cover every employee and every day in
                     // the table.
-                    rs = new Tuple<DataSet, object, object>(ds, (object)statistics, (object)counts);
+                    rs = new Tuple<DataSet, object, object>(ds, statistics, counts);
                     break;
                 default:
                     // Other sources return empty dictionaries, so callers can cast Item2 and Item3
                     // without a null check.
-                    rs = new Tuple<DataSet, object, object>(ds, (object)new Dictionary<string, string>(), (object)new Dictionary<string, List<object>>());
+                    rs = new Tuple<DataSet, object, object>(ds, new Dictionary<string, string>(), new Dictionary<string, List<object>>());
                     break;
             }
             return rs;
