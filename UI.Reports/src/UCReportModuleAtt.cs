@@ -3951,11 +3951,11 @@ namespace UI.Reports
             SetProgressPosition((int)(ProgressMaximumValue * 0.1));
             if (tr != null && tr.reportFieldList.CountExt() > 0)
             {
-                // When card.DType is -1, the dates from the filter are kept. Any other type
-                // replaces them with the card's From and To, and the new dates are written into
-                // the filter that is passed along.
-                filter.DateFrom = (int)card.DType == -1 ? filter.DateFrom : card.From;
-                filter.DateTo = (int)card.DType == -1 ? filter.DateTo : card.To;
+                // When card.DType is DateType.None, the dates from the filter are kept. Any other
+                // type replaces them with the card's From and To, and the new dates are written
+                // into the filter that is passed along.
+                filter.DateFrom = card.DType == DateType.None ? filter.DateFrom : card.From;
+                filter.DateTo = card.DType == DateType.None ? filter.DateTo : card.To;
                 ReportParams rParams = new ReportParams()
                 {
                     DateFormat = GlobaVaribles.DateFormatStr,
