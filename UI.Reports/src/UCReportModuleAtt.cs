@@ -189,9 +189,7 @@ namespace UI.Reports
 
         protected override List<CardReport> GetDynamicCardReport(ReportDataSource rds)
         {
-            List<CardReport> lcrs = base.GetDynamicCardReport(rds);
-
-            return lcrs;
+            return base.GetDynamicCardReport(rds);
         }
         /// <summary>
         /// Builds the column layout for one data source and adds it to ds as Table2. rate is the
@@ -3946,8 +3944,7 @@ namespace UI.Reports
             // scaled by.
             this.ProgressVisible = true;
             this.SetProgressMax(10000000);
-            TableReport tr = null;
-            tr = GetTableReportStyle(card);
+            TableReport tr = GetTableReportStyle(card);
             SetProgressPosition((int)(ProgressMaximumValue * 0.1));
             if (tr != null && tr.reportFieldList.CountExt() > 0)
             {
