@@ -1155,7 +1155,7 @@ namespace UI.Reports
                                     }
                                 }
 
-                                ScheduleDetail empDetails0 = empSche.Find(esc => esc.date.Date == beginDate.Date);
+                                ScheduleDetail daySchedule = empSche.Find(esc => esc.date.Date == beginDate.Date);
                                 ExceptionAssign empEx = empExs.Find(ele => ele.exception_date.Date == beginDate.Date);
                                 var at2 = CustomTableHelper.GetTableAttributes(typeof(CustomTableScheduleInfo));
                                 foreach (var a in at2)
@@ -1177,7 +1177,7 @@ namespace UI.Reports
                                                     // Only a holiday detail sets the flag to true. A
                                                     // missing schedule or any other detail type gives
                                                     // false.
-                                                    if (empDetails0 != null && empDetails0.detail is HolidayDetails)
+                                                    if (daySchedule != null && daySchedule.detail is HolidayDetails)
                                                     {
                                                         dr[a.Value.FieldKey] = true;
                                                     }
@@ -1192,34 +1192,34 @@ namespace UI.Reports
                                                     // continue moves on to the next schedule attribute
                                                     // and leaves this cell empty; no later step in the
                                                     // loop is skipped.
-                                                    if (empDetails0 == null)
+                                                    if (daySchedule == null)
                                                     {
                                                         continue;
                                                     }
-                                                    if (empDetails0.detail is HolidayDetails)
+                                                    if (daySchedule.detail is HolidayDetails)
                                                     {
 
                                                         continue;
                                                     }
-                                                    if (empDetails0.detail is EmployeeTempShift)
+                                                    if (daySchedule.detail is EmployeeTempShift tempShift)
                                                     {
-                                                        if ((empDetails0.detail as EmployeeTempShift).timetable == null)
+                                                        if (tempShift.timetable == null)
                                                         {
                                                             continue;
                                                         }
-                                                        dr[a.Value.FieldKey] = (empDetails0.detail as EmployeeTempShift).timetable.ToString();
+                                                        dr[a.Value.FieldKey] = tempShift.timetable.ToString();
                                                     }
                                                     else
                                                     {
-                                                        if (empDetails0.detail is ShiftDetails)
+                                                        if (daySchedule.detail is ShiftDetails shiftDetails)
                                                         {
-                                                            if ((empDetails0.detail as ShiftDetails).timetable == null)
+                                                            if (shiftDetails.timetable == null)
                                                             {
                                                                 continue;
                                                             }
-                                                            dr[a.Value.FieldKey] = (empDetails0.detail as ShiftDetails).timetable.ToString();
+                                                            dr[a.Value.FieldKey] = shiftDetails.timetable.ToString();
                                                         }
-                                                        else if (empDetails0.detail is List<SmartAssignDetail>)
+                                                        else if (daySchedule.detail is List<SmartAssignDetail>)
                                                         {
                                                             // For smart shifts the timetable comes from the
                                                             // first day summary. A day with no summaries shows
@@ -3481,7 +3481,7 @@ namespace UI.Reports
                                             }
                                         }
 
-                                        ScheduleDetail empDetails0 = empSche.Find(esc => esc.date.Date == beginDate.Date);
+                                        ScheduleDetail daySchedule = empSche.Find(esc => esc.date.Date == beginDate.Date);
                                         ExceptionAssign empEx = empExs.Find(ele => ele.exception_date.Date == beginDate.Date);
                                         var at2 = CustomTableHelper.GetTableAttributes(typeof(CustomTableScheduleInfo));
                                         foreach (var a in at2)
@@ -3500,7 +3500,7 @@ namespace UI.Reports
                                                         break;
                                                     case "Sc_IsHoliday":
                                                         {
-                                                            if (empDetails0 != null && empDetails0.detail is HolidayDetails)
+                                                            if (daySchedule != null && daySchedule.detail is HolidayDetails)
                                                             {
                                                                 dr[a.Value.FieldKey] = true;
                                                             }
@@ -3512,33 +3512,33 @@ namespace UI.Reports
                                                         break;
                                                     case "Sc_TimeTable":
                                                         {
-                                                            if (empDetails0 == null)
+                                                            if (daySchedule == null)
                                                             {
                                                                 break;
                                                             }
-                                                            if (empDetails0.detail is HolidayDetails)
+                                                            if (daySchedule.detail is HolidayDetails)
                                                             {
                                                                 break;
                                                             }
-                                                            if (empDetails0.detail is EmployeeTempShift)
+                                                            if (daySchedule.detail is EmployeeTempShift tempShift)
                                                             {
-                                                                if ((empDetails0.detail as EmployeeTempShift).timetable == null)
+                                                                if (tempShift.timetable == null)
                                                                 {
                                                                     break;
                                                                 }
-                                                                dr[a.Value.FieldKey] = (empDetails0.detail as EmployeeTempShift).timetable.ToString();
+                                                                dr[a.Value.FieldKey] = tempShift.timetable.ToString();
                                                             }
                                                             else
                                                             {
-                                                                if (empDetails0.detail is ShiftDetails)
+                                                                if (daySchedule.detail is ShiftDetails shiftDetails)
                                                                 {
-                                                                    if ((empDetails0.detail as ShiftDetails).timetable == null)
+                                                                    if (shiftDetails.timetable == null)
                                                                     {
                                                                         break;
                                                                     }
-                                                                    dr[a.Value.FieldKey] = (empDetails0.detail as ShiftDetails).timetable.ToString();
+                                                                    dr[a.Value.FieldKey] = shiftDetails.timetable.ToString();
                                                                 }
-                                                                else if (empDetails0.detail is List<SmartAssignDetail>)
+                                                                else if (daySchedule.detail is List<SmartAssignDetail>)
                                                                 {
                                                                     if (sumLs1 != null && sumLs1.Count > 0)
                                                                     {
