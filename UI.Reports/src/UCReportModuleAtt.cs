@@ -1569,7 +1569,7 @@ namespace UI.Reports
                     {
                         List<Timetable> ftlist1 = timeTableBll.GetAllFlexibleTimetable();
 
-                        List<ExceptionAssign> exceptionss = exceptionBll.GetExceptions(filter.SelectedEmps, filter.DateFrom, filter.DateTo);
+                        List<ExceptionAssign> exceptions = exceptionBll.GetExceptions(filter.SelectedEmps, filter.DateFrom, filter.DateTo);
                         DataTable cpdt = signdt.Copy();
                         signdt.Clear();
                         List<DataRow> dls = cpdt.Rows.Cast<DataRow>().ToList();
@@ -1646,7 +1646,7 @@ namespace UI.Reports
 
                             // ExceptionHours takes the first exception for this employee on the
                             // row's date, or 0 when there is none.
-                            ExceptionAssign exeq = exceptionss.Find((e) => { return e.employee.id == eid && (e.exception_date == date.Date); });
+                            ExceptionAssign exeq = exceptions.Find((e) => { return e.employee.id == eid && (e.exception_date == date.Date); });
                             if (exeq != null)
                             {
                                 dr["ExceptionHours"] = exeq.GetExceptionMinutes();
