@@ -80,23 +80,23 @@ namespace UI.Reports
             this.DynamicTemplateDeleteEnabled = false;
 
             //加载过滤器
-            UCReportFilter2 uc2 = new UCReportFilter2();
-            uc2.Location = new System.Drawing.Point(15, 2);
-            uc2.Size = new Size(760, 21);
-            uc2.Visible = true;
-            this.AddFilterControl(uc2);
-            uc2.Button1Text = GetText("btnSelectReportEmp.Text");
-            uc2.Label1Text = GetText("labEmpGroup.Text");
-            uc2.Label2Text = GetText("labPayPeriod.Text");
-            uc2.Label3Text = GetText("labStartDate.Text");
-            uc2.Label4Text = GetText("labEndDate.Text");
+            UCReportFilter2 filter = new UCReportFilter2();
+            filter.Location = new System.Drawing.Point(15, 2);
+            filter.Size = new Size(760, 21);
+            filter.Visible = true;
+            this.AddFilterControl(filter);
+            filter.Button1Text = GetText("btnSelectReportEmp.Text");
+            filter.Label1Text = GetText("labEmpGroup.Text");
+            filter.Label2Text = GetText("labPayPeriod.Text");
+            filter.Label3Text = GetText("labStartDate.Text");
+            filter.Label4Text = GetText("labEndDate.Text");
 
-            uc2.ColPinText = GetText("colPIN");
-            uc2.ColNameText = GetText("colNAME");
+            filter.ColPinText = GetText("colPIN");
+            filter.ColNameText = GetText("colNAME");
 
             // The keys are the CalculateType values read back later as Filter2Class.PeriodType;
             // only Hourly produces pay detail rows.
-            uc2.SetEmpGroups(new List<KeyValuePair<Algorithm.CalculateType, string>>(new KeyValuePair<Algorithm.CalculateType, string>[]{
+            filter.SetEmpGroups(new List<KeyValuePair<Algorithm.CalculateType, string>>(new KeyValuePair<Algorithm.CalculateType, string>[]{
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Hourly,GetText("Hourly")),
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Weekly,GetText("Weekly")),
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Biweekly,GetText("Beweekly")),
@@ -104,7 +104,7 @@ namespace UI.Reports
                     new KeyValuePair<Algorithm.CalculateType,string>(Algorithm.CalculateType.Monthly,GetText("Monthly")),
                 }));
 
-            this.ucReportFilter = uc2;
+            this.ucReportFilter = filter;
         }
 
         protected override void LoadTemplateType(string[] items)
