@@ -63,9 +63,9 @@ namespace UI.Reports
         {
             // Rights are looked up by the Report_PayReport menu name and the action strings
             // "Update", "Delete" and "View".
-            this.updateRight = CheckAction.GetRightWithActionButton(BelviFen.BLL.System.LoginManagement.loginUser, EnumSecondMenu.Report_PayReport.ToString(), "Update");
-            this.deleteRight = CheckAction.GetRightWithActionButton(BelviFen.BLL.System.LoginManagement.loginUser, EnumSecondMenu.Report_PayReport.ToString(), "Delete");
-            this.viewRight = CheckAction.GetRightWithActionButton(BelviFen.BLL.System.LoginManagement.loginUser, EnumSecondMenu.Report_PayReport.ToString(), "View");
+            this.updateRight = CheckAction.GetRightWithActionButton(LoginManagement.loginUser, EnumSecondMenu.Report_PayReport.ToString(), "Update");
+            this.deleteRight = CheckAction.GetRightWithActionButton(LoginManagement.loginUser, EnumSecondMenu.Report_PayReport.ToString(), "Delete");
+            this.viewRight = CheckAction.GetRightWithActionButton(LoginManagement.loginUser, EnumSecondMenu.Report_PayReport.ToString(), "View");
         }
 
         /// <summary>
@@ -505,8 +505,8 @@ namespace UI.Reports
 
                         // filter must be a Filter2Class and ucReportFilter a UCReportFilter2, as
                         // set in InitControl; any other type throws InvalidCastException.
-                        BelviFen.UI.PayAlgorithm.Algorithm.CalculateType pt = ((Filter2Class)((object)filter)).PeriodType;
-                        DataTable dt11 = rp.GetReportData(((Filter2Class)((object)filter)), pt, new Action<PayParams>(((UCReportFilter2)(object)ucReportFilter).CallBack));
+                        Algorithm.CalculateType pt = ((Filter2Class)filter).PeriodType;
+                        DataTable dt11 = rp.GetReportData((Filter2Class)filter, pt, new Action<PayParams>(((UCReportFilter2)ucReportFilter).CallBack));
                         dt11.TableName = "Table2";
                         // The table is detached from the DataSet it came with, since a DataTable
                         // can belong to only one DataSet and adding it to ds would otherwise
@@ -547,7 +547,7 @@ namespace UI.Reports
                         }
                         SetProgressPosition((int)(ProgressMaximumValue * (begin + rate1)));
                         //根据员工统计数据源
-                        if (((Filter2Class)((object)filter)).PeriodType == Algorithm.CalculateType.Hourly && filter.SelectedEmps != null && filter.SelectedEmps.Count > 0)
+                        if (((Filter2Class)filter).PeriodType == Algorithm.CalculateType.Hourly && filter.SelectedEmps != null && filter.SelectedEmps.Count > 0)
                         {
                             Dictionary<string, int> dic = new Dictionary<string, int>();
                             // This sorts the caller's SelectedEmps list in place. When both pins
@@ -777,8 +777,8 @@ namespace UI.Reports
             filter.DateFrom = card.DType == DateType.None ? filter.DateFrom : card.From;
             filter.DateTo = card.DType == DateType.None ? filter.DateTo : card.To;
 
-            Algorithm.CalculateType pt = ((Filter2Class)((object)filter)).PeriodType;
-            DataTable dt11 = rp.GetReportData(((Filter2Class)((object)filter)), pt, new Action<PayParams>(((UCReportFilter2)(object)ucReportFilter).CallBack));
+            Algorithm.CalculateType pt = ((Filter2Class)filter).PeriodType;
+            DataTable dt11 = rp.GetReportData((Filter2Class)filter, pt, new Action<PayParams>(((UCReportFilter2)ucReportFilter).CallBack));
             // When there is no data, the bar is filled and hidden before the message, so it does
             // not stay on screen.
             if (dt11 == null || dt11.Rows.Count == 0)
