@@ -506,23 +506,23 @@ namespace UI.Reports
                         // filter must be a Filter2Class and ucReportFilter a UCReportFilter2, as
                         // set in InitControl; any other type throws InvalidCastException.
                         Algorithm.CalculateType pt = ((Filter2Class)filter).PeriodType;
-                        DataTable dt11 = rp.GetReportData((Filter2Class)filter, pt, new Action<PayParams>(((UCReportFilter2)ucReportFilter).CallBack));
-                        dt11.TableName = "Table2";
+                        DataTable reportData = rp.GetReportData((Filter2Class)filter, pt, new Action<PayParams>(((UCReportFilter2)ucReportFilter).CallBack));
+                        reportData.TableName = "Table2";
                         // The table is detached from the DataSet it came with, since a DataTable
                         // can belong to only one DataSet and adding it to ds would otherwise
                         // throw.
-                        if (dt11.DataSet != null)
+                        if (reportData.DataSet != null)
                         {
-                            dt11.DataSet.Tables.Remove(dt11);
+                            reportData.DataSet.Tables.Remove(reportData);
                         }
 
                         // This replaces any Table2 the base call added; a DataSet cannot hold two
                         // tables with the same name.
-                        if (ds.Tables.Contains(dt11.TableName))
+                        if (ds.Tables.Contains(reportData.TableName))
                         {
-                            ds.Tables.Remove(dt11.TableName);
+                            ds.Tables.Remove(reportData.TableName);
                         }
-                        ds.Tables.Add(dt11);
+                        ds.Tables.Add(reportData);
                     }
                     #endregion
                     break;
@@ -778,20 +778,20 @@ namespace UI.Reports
             filter.DateTo = card.DType == DateType.None ? filter.DateTo : card.To;
 
             Algorithm.CalculateType pt = ((Filter2Class)filter).PeriodType;
-            DataTable dt11 = rp.GetReportData((Filter2Class)filter, pt, new Action<PayParams>(((UCReportFilter2)ucReportFilter).CallBack));
+            DataTable reportData = rp.GetReportData((Filter2Class)filter, pt, new Action<PayParams>(((UCReportFilter2)ucReportFilter).CallBack));
             // When there is no data, the bar is filled and hidden before the message, so it does
             // not stay on screen.
-            if (dt11 == null || dt11.Rows.Count == 0)
+            if (reportData == null || reportData.Rows.Count == 0)
             {
                 SetProgressPosition(ProgressMaximumValue);
                 ProgressVisible = false;
                 XtraMessageBoxHelper.Error(GetText("PromptNoData"));
                 return;
             }
-            dt11.TableName = "Table2";
-            if (dt11.DataSet != null)
+            reportData.TableName = "Table2";
+            if (reportData.DataSet != null)
             {
-                dt11.DataSet.Tables.Remove(dt11);
+                reportData.DataSet.Tables.Remove(reportData);
             }
 
             // A copy is used so the shared dtSpecialValues table is not attached to this DataSet
@@ -799,16 +799,16 @@ namespace UI.Reports
             DataTable dt = dtSpecialValues.Copy();
             var ds = new DataSet();
             ds.Tables.Add(dt);
-            ds.Tables.Add(dt11);
+            ds.Tables.Add(reportData);
 
             SetProgressPosition((int)(ProgressMaximumValue * 0.9));
 
             rp.DisplayName = card.Title;
-            rp.InitReport(dt11);
+            rp.InitReport(reportData);
             SetProgressPosition((int)(ProgressMaximumValue * 0.95));
 
             rp.DataSource = ds;
-            rp.DataMember = dt11.TableName;
+            rp.DataMember = reportData.TableName;
 
             // TextExportMode.Text makes Excel export write cells as their displayed text instead
             // of values with format strings.
