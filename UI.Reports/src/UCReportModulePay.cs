@@ -207,8 +207,8 @@ namespace UI.Reports
                 //默认第二表 计算公式
                 case ReportDataSource.StatisticItems:
                     //创建数据集
-                    DataTable dt2 = new DataTable();
-                    dt2.Columns.AddRange(new DataColumn[] { 
+                    DataTable formulasTable = new DataTable();
+                    formulasTable.Columns.AddRange(new DataColumn[] { 
                         new DataColumn("Name"),
                         new DataColumn("PaymentType"),
                         new DataColumn("PaymentType_Text"),
@@ -219,17 +219,17 @@ namespace UI.Reports
                     });
                     // PID ties these rows to the first table, and GetDataSource writes 1 into it
                     // on every row.
-                    if (!dt2.Columns.Contains("PID"))
+                    if (!formulasTable.Columns.Contains("PID"))
                     {
-                        dt2.Columns.Add("PID", typeof(int));
+                        formulasTable.Columns.Add("PID", typeof(int));
                     }
-                    dt2.TableName = "Table2";
-                    ds.Tables.Add(dt2);
+                    formulasTable.TableName = "Table2";
+                    ds.Tables.Add(formulasTable);
                     break;
                 case ReportDataSource.PayRecords:
                     //创建数据集
-                    DataTable dt2_1 = new DataTable();
-                    dt2_1.Columns.AddRange(new DataColumn[] { 
+                    DataTable payRecordsTable = new DataTable();
+                    payRecordsTable.Columns.AddRange(new DataColumn[] { 
                         new DataColumn("TimePeriod"),
                         new DataColumn("DateStart",typeof(DateTime)),
                         new DataColumn("DateEnd",typeof(DateTime)),
@@ -245,17 +245,17 @@ namespace UI.Reports
                         new DataColumn("NetPay",typeof(decimal)),
                         new DataColumn("eIndex",typeof(long))
                     });
-                    if (!dt2_1.Columns.Contains("PID"))
+                    if (!payRecordsTable.Columns.Contains("PID"))
                     {
-                        dt2_1.Columns.Add("PID", typeof(int));
+                        payRecordsTable.Columns.Add("PID", typeof(int));
                     }
-                    dt2_1.TableName = "Table2";
-                    ds.Tables.Add(dt2_1);
+                    payRecordsTable.TableName = "Table2";
+                    ds.Tables.Add(payRecordsTable);
                     break;
                 case ReportDataSource.PayRecordDetails:
                     //创建数据集
-                    DataTable dt2_2 = new DataTable();
-                    dt2_2.Columns.AddRange(new DataColumn[] { 
+                    DataTable payDetailsTable = new DataTable();
+                    payDetailsTable.Columns.AddRange(new DataColumn[] { 
                         new DataColumn("TimePeriod"),
                         new DataColumn("DateStart",typeof(DateTime)),
                         new DataColumn("DateEnd",typeof(DateTime)),
@@ -285,17 +285,17 @@ namespace UI.Reports
                         new DataColumn("HourlyPayment",typeof(decimal)),
                         new DataColumn("Amount",typeof(decimal)),
                     });
-                    if (!dt2_2.Columns.Contains("PID"))
+                    if (!payDetailsTable.Columns.Contains("PID"))
                     {
-                        dt2_2.Columns.Add("PID", typeof(int));
+                        payDetailsTable.Columns.Add("PID", typeof(int));
                     }
-                    dt2_2.TableName = "Table2";
-                    ds.Tables.Add(dt2_2);
+                    payDetailsTable.TableName = "Table2";
+                    ds.Tables.Add(payDetailsTable);
                     break;
                 default:
-                    DataTable dtd2 = new DataTable();
-                    dtd2.TableName = "Table2";
-                    ds.Tables.Add(dtd2);
+                    DataTable emptyTable = new DataTable();
+                    emptyTable.TableName = "Table2";
+                    ds.Tables.Add(emptyTable);
                     break;
             }
             return ds;
