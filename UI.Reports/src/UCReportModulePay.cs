@@ -319,9 +319,9 @@ namespace UI.Reports
                     // bar (not of the span) goes to loading data. The rest is spread over the
                     // rows. For begin 0.2 and end 0.6: span 0.4, schema share 0.05, bar set to
                     // 0.25, then 0.27, leaving 0.33 for the loop.
-                    var begin0 = end - begin;
-                    var rate = ((double)1) / 8;
-                    var rate1 = begin0 * rate * 1;
+                    var span = end - begin;
+                    var rate = 1d / 8;
+                    var schemaShare = span * rate;
 
                     DataTable dt = new DataTable();
                     if (ds.Tables.Contains("Table2"))
@@ -329,18 +329,18 @@ namespace UI.Reports
                         dt = ds.Tables["Table2"];
                         // The table already exists, so no schema time is spent and its share of
                         // progress is dropped.
-                        rate1 = 0d;
+                        schemaShare = 0d;
                     }
                     else
                     {
                         // The schema is built on a separate DataSet and the table is removed from
                         // it, because a DataTable can belong to only one DataSet and this one is
                         // added to ds later.
-                        DataSet dsc = GetDataSchema(type, rate1);
-                        dt = dsc.Tables["Table2"];
-                        dsc.Tables.Remove(dt);
+                        DataSet schema = GetDataSchema(type, schemaShare);
+                        dt = schema.Tables["Table2"];
+                        schema.Tables.Remove(dt);
                     }
-                    SetProgressPosition((int)(ProgressMaximumValue * (begin + rate1)));
+                    SetProgressPosition((int)(ProgressMaximumValue * (begin + schemaShare)));
 
                     #region 添加公式计算所需的变量
 
@@ -429,13 +429,13 @@ namespace UI.Reports
 
                     #region 加载工资公式数据集
                     var formulaFullData = formulaBll.GetMainFields();
-                    SetProgressPosition((int)(ProgressMaximumValue * (begin + rate1 + 0.02)));
+                    SetProgressPosition((int)(ProgressMaximumValue * (begin + schemaShare + 0.02)));
                     if (formulaFullData != null && formulaFullData.Count > 0)
                     {
                         // The Count check above prevents a division by zero. Integer division
                         // truncates, so the bar can end slightly short of end: with a maximum of
                         // 10,000,000, a 0.33 share and 7 formulas, each step is 471,428.
-                        int step2 = (int)((ProgressMaximumValue * (begin0 - rate1 - 0.02)) / formulaFullData.Count);
+                        int step = (int)((ProgressMaximumValue * (span - schemaShare - 0.02)) / formulaFullData.Count);
                         foreach (var formula in formulaFullData)
                         {
                             DataRow row2 = dt.NewRow();
@@ -452,7 +452,7 @@ namespace UI.Reports
                                 row2["PID"] = 1;//现定为1，因对应关系只有一个
                             }
                             dt.Rows.Add(row2);
-                            ProgressIncrement(step2);
+                            ProgressIncrement(step);
                         }
                     }
                     #endregion
@@ -487,20 +487,20 @@ namespace UI.Reports
                             // begin, and together they make up the whole span. For a span of 0.9,
                             // the schema and read phases each move the bar by 0.05 × pe.Rate of
                             // the maximum, and analysis moves it by 0.8 × pe.Rate.
-                            double rate2 = 0;
+                            double rate = 0;
                             switch (pe.Period)
                             {
                                 case ReportViewPeriod.InitDataSchema:
-                                    rate2 = 0.05555555555555556 * (end - begin);
+                                    rate = 0.05555555555555556 * (end - begin);
                                     break;
                                 case ReportViewPeriod.ReadDataFromDataService:
-                                    rate2 = 0.05555555555555556 * (end - begin);
+                                    rate = 0.05555555555555556 * (end - begin);
                                     break;
                                 case ReportViewPeriod.AnalyzeData:
-                                    rate2 = 0.888888888888889 * (end - begin);
+                                    rate = 0.888888888888889 * (end - begin);
                                     break;
                             }
-                            ProgressIncrement((int)(ProgressMaximumValue * rate2 * pe.Rate));
+                            ProgressIncrement((int)(ProgressMaximumValue * rate * pe.Rate));
                         };
 
                         // filter must be a Filter2Class and ucReportFilter a UCReportFilter2, as
@@ -529,23 +529,23 @@ namespace UI.Reports
                 case ReportDataSource.PayRecordDetails:
                     #region
                     {
-                        var begin0 = end - begin;
-                        var rate = ((double)1) / 8;
-                        var rate1 = begin0 * rate * 1;
+                        var span = end - begin;
+                        var rate = 1d / 8;
+                        var schemaShare = span * rate;
 
                         DataTable dt = new DataTable();
                         if (ds.Tables.Contains("Table2"))
                         {
                             dt = ds.Tables["Table2"];
-                            rate1 = 0d;
+                            schemaShare = 0d;
                         }
                         else
                         {
-                            DataSet dsc1 = GetDataSchema(type, rate1);
-                            dt = dsc1.Tables["Table2"];
-                            dsc1.Tables.Remove(dt);
+                            DataSet schema = GetDataSchema(type, schemaShare);
+                            dt = schema.Tables["Table2"];
+                            schema.Tables.Remove(dt);
                         }
-                        SetProgressPosition((int)(ProgressMaximumValue * (begin + rate1)));
+                        SetProgressPosition((int)(ProgressMaximumValue * (begin + schemaShare)));
                         //根据员工统计数据源
                         if (((Filter2Class)filter).PeriodType == Algorithm.CalculateType.Hourly && filter.SelectedEmps != null && filter.SelectedEmps.Count > 0)
                         {
@@ -582,11 +582,11 @@ namespace UI.Reports
                             //获取工资数据
                             List<BelviFen.Entities.Payroll.PayrollRecord> payrecords = payBll.GetPayrollRecordsWithHourlyDetails(filter.SelectedEmps, filter.DateFrom, filter.DateTo);
 
-                            SetProgressPosition((int)(ProgressMaximumValue * (begin + rate1 + 0.02)));
+                            SetProgressPosition((int)(ProgressMaximumValue * (begin + schemaShare + 0.02)));
                             // This is reached only with at least one selected employee, so the
                             // division is safe. The step is added once per employee, whether or
                             // not that employee has pay records.
-                            int step = (int)((ProgressMaximumValue * (begin0 - rate1 - 0.02)) / filter.SelectedEmps.Count);
+                            int step = (int)((ProgressMaximumValue * (span - schemaShare - 0.02)) / filter.SelectedEmps.Count);
                             foreach (var emp in filter.SelectedEmps)
                             {
                                 var department = emp.department;
