@@ -481,14 +481,14 @@ namespace UI.Reports
                     #region
                     {
                         var rp = new PayReport();
-                        rp.Increase += (so, pe) =>
+                        rp.Increase += (sender, e) =>
                         {
                             // The three phase weights are 1/18, 1/18 and 16/18 of the span end -
                             // begin, and together they make up the whole span. For a span of 0.9,
-                            // the schema and read phases each move the bar by 0.05 × pe.Rate of
-                            // the maximum, and analysis moves it by 0.8 × pe.Rate.
+                            // the schema and read phases each move the bar by 0.05 × e.Rate of
+                            // the maximum, and analysis moves it by 0.8 × e.Rate.
                             double rate = 0;
-                            switch (pe.Period)
+                            switch (e.Period)
                             {
                                 case ReportViewPeriod.InitDataSchema:
                                     rate = 0.05555555555555556 * (end - begin);
@@ -500,7 +500,7 @@ namespace UI.Reports
                                     rate = 0.888888888888889 * (end - begin);
                                     break;
                             }
-                            ProgressIncrement((int)(ProgressMaximumValue * rate * pe.Rate));
+                            ProgressIncrement((int)(ProgressMaximumValue * rate * e.Rate));
                         };
 
                         // filter must be a Filter2Class and ucReportFilter a UCReportFilter2, as
@@ -749,10 +749,10 @@ namespace UI.Reports
             // The five phase weights 0.05, 0.05, 0.8, 0.05 and 0.05 add up to 1, so every phase
             // together can fill the bar from 0. The SetProgressPosition calls below still set it
             // to 0.9, 0.95 and the maximum, whatever the events added.
-            rp.Increase += (so, pe) =>
+            rp.Increase += (sender, e) =>
             {
                 double rate = 0;
-                switch (pe.Period)
+                switch (e.Period)
                 {
                     case ReportViewPeriod.InitDataSchema:
                         rate = 0.05;
@@ -770,7 +770,7 @@ namespace UI.Reports
                         rate = 0.05;
                         break;
                 }
-                ProgressIncrement((int)(ProgressMaximumValue * rate * pe.Rate));
+                ProgressIncrement((int)(ProgressMaximumValue * rate * e.Rate));
             };
             // Unless the card's DType is DateType.None, the card's From and To overwrite the filter's
             // dates, and the filter object itself is changed.
