@@ -344,21 +344,21 @@ namespace UI.Reports
 
                     #region 添加公式计算所需的变量
 
-                    Dictionary<int, BelviFen.Entities.Attendance.StatisticItem> dicStatisticS = new Dictionary<int, BelviFen.Entities.Attendance.StatisticItem>();
+                    Dictionary<int, BelviFen.Entities.Attendance.StatisticItem> statisticItems = new Dictionary<int, BelviFen.Entities.Attendance.StatisticItem>();
                     stasBll.GetMainFields().ForEach(item =>
                     {
                         // The dictionary is keyed by item_code, so a duplicate code from
                         // GetMainFields throws ArgumentException.
-                        dicStatisticS.Add(item.item_code, item);
+                        statisticItems.Add(item.item_code, item);
                     });
 
                     #region Variables
                     // In this method the collection is used only to render each formula's
                     // expression at the ToText call below, so variables have to be added before
                     // the formula loop to be available to it.
-                    DynamicCompiler.VariableCollection VariablesCollection = new DynamicCompiler.VariableCollection();
+                    DynamicCompiler.VariableCollection variables = new DynamicCompiler.VariableCollection();
                     //变量
-                    VariablesCollection.Add(new DynamicCompiler.Variable
+                    variables.Add(new DynamicCompiler.Variable
                     {
                         type = "double",
                         //_ 代表非法？ 所以，以下的name不能直接_开头
@@ -368,7 +368,7 @@ namespace UI.Reports
                         sign = "[BS]",
                         Text = string.Format("[{0}]", GetText("basicSalary", "Basic Salary")),
                     });
-                    VariablesCollection.Add(new DynamicCompiler.Variable
+                    variables.Add(new DynamicCompiler.Variable
                     {
                         type = "double",
                         //_ 代表非法？ 所以，以下的name不能直接_开头
@@ -378,7 +378,7 @@ namespace UI.Reports
                         sign = "[SD]",
                         Text = string.Format("[{0}]", GetText("scheduleDays", "Schedule Days")),
                     });
-                    VariablesCollection.Add(new DynamicCompiler.Variable
+                    variables.Add(new DynamicCompiler.Variable
                     {
                         type = "double",
                         //_ 代表非法？ 所以，以下的name不能直接_开头
@@ -392,9 +392,9 @@ namespace UI.Reports
                     // Each statistic item adds three variables, for minutes, hours and days. Item
                     // code 5 gives name PC5_m, paraName _PC5_m, sign [PC5_m] and text "[<item
                     // text> Minutes]", and likewise _h and _d.
-                    foreach (var item in dicStatisticS)
+                    foreach (var item in statisticItems)
                     {
-                        VariablesCollection.Add(new DynamicCompiler.Variable
+                        variables.Add(new DynamicCompiler.Variable
                         {
                             type = "double",
                             name = string.Format("PC{0}_m", item.Value.item_code),
@@ -404,7 +404,7 @@ namespace UI.Reports
                             Text = string.Format("[{0} {1}]", item.Value.item_Text, GetText("Minutes", "Minutes"))
 
                         });
-                        VariablesCollection.Add(new DynamicCompiler.Variable
+                        variables.Add(new DynamicCompiler.Variable
                         {
                             type = "double",
                             name = string.Format("PC{0}_h", item.Value.item_code),
@@ -413,7 +413,7 @@ namespace UI.Reports
                             sign = string.Format("[{0}_h]", string.Format("PC{0}", item.Value.item_code)),
                             Text = string.Format("[{0} {1}]", item.Value.item_Text, GetText("Hours", "Hours"))
                         });
-                        VariablesCollection.Add(new DynamicCompiler.Variable
+                        variables.Add(new DynamicCompiler.Variable
                         {
                             type = "double",
                             name = string.Format("PC{0}_d", item.Value.item_code),
@@ -444,7 +444,7 @@ namespace UI.Reports
                             row2["PaymentType"] = formula.PaymentType;
                             row2["PaymentType_Text"] = formula.PaymentType_Text;
                             row2["Enabled"] = formula.Enabled;
-                            row2["FormulaExpression"] = VariablesCollection.ToText(formula.FormulaExpression);
+                            row2["FormulaExpression"] = variables.ToText(formula.FormulaExpression);
                             row2["Remarks"] = formula.Remarks;
                             row2["IsSystem"] = formula.IsSystem;
                             if (dt.Columns.Contains("PID"))
