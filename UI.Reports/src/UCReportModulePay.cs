@@ -438,20 +438,20 @@ namespace UI.Reports
                         int step = (int)((ProgressMaximumValue * (span - schemaShare - 0.02)) / formulaFullData.Count);
                         foreach (var formula in formulaFullData)
                         {
-                            DataRow row2 = dt.NewRow();
+                            DataRow row = dt.NewRow();
 
-                            row2["Name"] = formula.Name;
-                            row2["PaymentType"] = formula.PaymentType;
-                            row2["PaymentType_Text"] = formula.PaymentType_Text;
-                            row2["Enabled"] = formula.Enabled;
-                            row2["FormulaExpression"] = variables.ToText(formula.FormulaExpression);
-                            row2["Remarks"] = formula.Remarks;
-                            row2["IsSystem"] = formula.IsSystem;
+                            row["Name"] = formula.Name;
+                            row["PaymentType"] = formula.PaymentType;
+                            row["PaymentType_Text"] = formula.PaymentType_Text;
+                            row["Enabled"] = formula.Enabled;
+                            row["FormulaExpression"] = variables.ToText(formula.FormulaExpression);
+                            row["Remarks"] = formula.Remarks;
+                            row["IsSystem"] = formula.IsSystem;
                             if (dt.Columns.Contains("PID"))
                             {
-                                row2["PID"] = 1;//现定为1，因对应关系只有一个
+                                row["PID"] = 1;//现定为1，因对应关系只有一个
                             }
-                            dt.Rows.Add(row2);
+                            dt.Rows.Add(row);
                             ProgressIncrement(step);
                         }
                     }
@@ -600,25 +600,25 @@ namespace UI.Reports
 
                                     foreach (var prs in payrecordbyemp)
                                     {
-                                        DataRow row2 = dt.NewRow();
-                                        row2["TimePeriod"] = prs.TimePeriod;
-                                        row2["DateStart"] = prs.DateStart;
-                                        row2["DateEnd"] = prs.DateEnd;
-                                        row2["DateStartString"] = GetDateString(prs.DateStart);
-                                        row2["DateEndString"] = GetDateString(prs.DateEnd);
-                                        row2["ePin"] = prs.emp.emp_pin;
-                                        row2["emp_Name"] = prs.emp.emp_Name.ToString();
+                                        DataRow row = dt.NewRow();
+                                        row["TimePeriod"] = prs.TimePeriod;
+                                        row["DateStart"] = prs.DateStart;
+                                        row["DateEnd"] = prs.DateEnd;
+                                        row["DateStartString"] = GetDateString(prs.DateStart);
+                                        row["DateEndString"] = GetDateString(prs.DateEnd);
+                                        row["ePin"] = prs.emp.emp_pin;
+                                        row["emp_Name"] = prs.emp.emp_Name.ToString();
                                         // Without a department, the department columns stay
                                         // DBNull.
                                         if (department != null)
                                         {
-                                            row2["dept_Code"] = department.dept_code;
-                                            row2["dept_Name"] = department.dept_name;
+                                            row["dept_Code"] = department.dept_code;
+                                            row["dept_Name"] = department.dept_name;
                                         }
-                                        row2["BasicSalary"] = prs.BasicSalary;
-                                        row2["TotalOtherEarnings"] = prs.TotalOtherEarnings;
-                                        row2["TotalOtherDeductions"] = prs.TotalOtherDeductions;
-                                        row2["NetPay"] = prs.NetPay;
+                                        row["BasicSalary"] = prs.BasicSalary;
+                                        row["TotalOtherEarnings"] = prs.TotalOtherEarnings;
+                                        row["TotalOtherDeductions"] = prs.TotalOtherDeductions;
+                                        row["NetPay"] = prs.NetPay;
                                         if (!dic.ContainsKey(prs.emp.emp_pin))
                                         {
                                             // eIndex is a zero-based position given the first time
@@ -630,11 +630,11 @@ namespace UI.Reports
                                         }
                                         if (dt.Columns.Contains("eIndex"))
                                         {
-                                            row2["eIndex"] = dic[prs.emp.emp_pin];
+                                            row["eIndex"] = dic[prs.emp.emp_pin];
                                         }
                                         if (dt.Columns.Contains("PID"))
                                         {
-                                            row2["PID"] = 1;//现定为1，因对应关系只有一个
+                                            row["PID"] = 1;//现定为1，因对应关系只有一个
                                         }
 
                                         // Each formula yields one row per hourly detail, or one
@@ -644,66 +644,66 @@ namespace UI.Reports
                                         {
                                             foreach (var pf in prs.FormulaResults)
                                             {
-                                                row2["FormulaName"] = pf.FormulaName;
-                                                row2["FormulaResult"] = pf.Result;
+                                                row["FormulaName"] = pf.FormulaName;
+                                                row["FormulaResult"] = pf.Result;
                                                 if (pf.HourlyDetails != null && pf.HourlyDetails.CountExt() > 0)
                                                 {
                                                     foreach (var hd in pf.HourlyDetails)
                                                     {
-                                                        row2["WorkCode"] = hd.WorkCode;
+                                                        row["WorkCode"] = hd.WorkCode;
                                                         var wc = wcs.Find(w => w.wc_code == hd.WorkCode);
-                                                        row2["WorkCodeName"] = wc != null ? wc.wc_name : string.Empty;
-                                                        row2["Date"] = hd.Date;
-                                                        row2["DateString"] = GetDateString(hd.Date);
+                                                        row["WorkCodeName"] = wc != null ? wc.wc_name : string.Empty;
+                                                        row["Date"] = hd.Date;
+                                                        row["DateString"] = GetDateString(hd.Date);
                                                         // When a rounded time is missing, the typed column
                                                         // gets today's date at midnight, while the string
                                                         // columns are built from the nullable value itself.
-                                                        row2["RoundIn"] = hd.RoundIn.HasValue ? hd.RoundIn.Value : DateTime.Now.Date;
-                                                        row2["RoundOut"] = hd.RoundOut.HasValue ? hd.RoundOut.Value : DateTime.Now.Date;
-                                                        row2["RoundInString"] = GetTimeString(hd.RoundIn);
-                                                        row2["RoundOutString"] = GetTimeString(hd.RoundOut);
-                                                        row2["Minutes"] = hd.Minutes;
-                                                        row2["RoundHours"] = hd.RoundHours;
-                                                        row2["HourlyPayment"] = hd.HourlyPayment;
-                                                        row2["Amount"] = hd.Amount;
+                                                        row["RoundIn"] = hd.RoundIn.HasValue ? hd.RoundIn.Value : DateTime.Now.Date;
+                                                        row["RoundOut"] = hd.RoundOut.HasValue ? hd.RoundOut.Value : DateTime.Now.Date;
+                                                        row["RoundInString"] = GetTimeString(hd.RoundIn);
+                                                        row["RoundOutString"] = GetTimeString(hd.RoundOut);
+                                                        row["Minutes"] = hd.Minutes;
+                                                        row["RoundHours"] = hd.RoundHours;
+                                                        row["HourlyPayment"] = hd.HourlyPayment;
+                                                        row["Amount"] = hd.Amount;
 
-                                                        // row2 is a scratch row that is never attached here.
+                                                        // row is a scratch row that is never attached here.
                                                         // Adding its ItemArray creates a new row with a copy
-                                                        // of the current values, so row2 can be overwritten
-                                                        // for the next hourly detail. Adding row2 itself a
+                                                        // of the current values, so row can be overwritten
+                                                        // for the next hourly detail. Adding row itself a
                                                         // second time would throw, because a DataRow can
                                                         // belong to a table only once.
-                                                        dt.Rows.Add(row2.ItemArray);
+                                                        dt.Rows.Add(row.ItemArray);
                                                     }
                                                 }
                                                 else
                                                 {
                                                     // A formula without hourly details still gets one
-                                                    // row. Its detail columns are reset because row2
+                                                    // row. Its detail columns are reset because row
                                                     // still holds whatever the previous formula's last
                                                     // detail wrote.
-                                                    row2["WorkCode"] = DBNull.Value;
-                                                    row2["WorkCodeName"] = string.Empty;
-                                                    row2["Date"] = DBNull.Value;
-                                                    row2["DateString"] = string.Empty;
-                                                    row2["RoundIn"] = DBNull.Value;
-                                                    row2["RoundOut"] = DBNull.Value;
-                                                    row2["RoundInString"] = string.Empty;
-                                                    row2["RoundOutString"] = string.Empty;
-                                                    row2["Minutes"] = DBNull.Value;
-                                                    row2["RoundHours"] = DBNull.Value;
-                                                    row2["HourlyPayment"] = DBNull.Value;
-                                                    row2["Amount"] = DBNull.Value;
+                                                    row["WorkCode"] = DBNull.Value;
+                                                    row["WorkCodeName"] = string.Empty;
+                                                    row["Date"] = DBNull.Value;
+                                                    row["DateString"] = string.Empty;
+                                                    row["RoundIn"] = DBNull.Value;
+                                                    row["RoundOut"] = DBNull.Value;
+                                                    row["RoundInString"] = string.Empty;
+                                                    row["RoundOutString"] = string.Empty;
+                                                    row["Minutes"] = DBNull.Value;
+                                                    row["RoundHours"] = DBNull.Value;
+                                                    row["HourlyPayment"] = DBNull.Value;
+                                                    row["Amount"] = DBNull.Value;
 
-                                                    dt.Rows.Add(row2.ItemArray);
+                                                    dt.Rows.Add(row.ItemArray);
                                                 }
                                             }
                                         }
                                         else
                                         {
-                                            // With no formula results, row2 itself is added once,
+                                            // With no formula results, row itself is added once,
                                             // carrying only the pay period and employee columns.
-                                            dt.Rows.Add(row2);
+                                            dt.Rows.Add(row);
                                         }
                                     }
                                 }
