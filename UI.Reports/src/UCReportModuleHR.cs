@@ -175,20 +175,20 @@ namespace UI.Reports
                     // Any other pair falls back to culture-sensitive string order.
                     list.Sort(delegate(DataRow a, DataRow b)
                     {
-                        string ape = a["emp_pin"].ToString();
-                        string bpe = b["emp_pin"].ToString();
-                        long na, nb;
-                        if (long.TryParse(ape, out na) && long.TryParse(bpe, out nb))
+                        string pinA = a["emp_pin"].ToString();
+                        string pinB = b["emp_pin"].ToString();
+                        long numA, numB;
+                        if (long.TryParse(pinA, out numA) && long.TryParse(pinB, out numB))
                         {
-                            if (na > nb)
+                            if (numA > numB)
                                 return 1;
-                            else if (na == nb)
+                            else if (numA == numB)
                                 return 0;
                             else
                                 return -1;
                         }
                         else
-                            return string.Compare(ape, bpe);
+                            return string.Compare(pinA, pinB);
                     });
                     // Each row's share of the progress range, truncated. For example, a maximum of
                     // 100 over 0.2–0.6 with 40 rows gives 1 per row. With 200 rows it gives 0.2,
