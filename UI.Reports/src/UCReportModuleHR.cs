@@ -201,18 +201,18 @@ namespace UI.Reports
                         // with GetDateString's format.
                         if (dt.Columns.Contains("emp_firedateDateTime") && row["emp_firedateDateTime"] != null && !(row["emp_firedateDateTime"] is DBNull))
                         {
-                            DateTime dt1 = (DateTime)row["emp_firedateDateTime"];
-                            row["emp_firedate"] = base.GetDateString(dt1);
+                            DateTime date = (DateTime)row["emp_firedateDateTime"];
+                            row["emp_firedate"] = base.GetDateString(date);
                         }
                         if (dt.Columns.Contains("emp_birthdayDateTime") && row["emp_birthdayDateTime"] != null && !(row["emp_birthdayDateTime"] is DBNull))
                         {
-                            DateTime dt1 = (DateTime)row["emp_birthdayDateTime"];
-                            row["emp_birthday"] = base.GetDateString(dt1);
+                            DateTime date = (DateTime)row["emp_birthdayDateTime"];
+                            row["emp_birthday"] = base.GetDateString(date);
                         }
                         if (dt.Columns.Contains("emp_hiredateDateTime") && row["emp_hiredateDateTime"] != null && !(row["emp_hiredateDateTime"] is DBNull))
                         {
-                            DateTime dt1 = (DateTime)row["emp_hiredateDateTime"];
-                            row["emp_hiredate"] = base.GetDateString(dt1);
+                            DateTime date = (DateTime)row["emp_hiredateDateTime"];
+                            row["emp_hiredate"] = base.GetDateString(date);
                         }
                         // A DataRow returns DBNull rather than null for a missing value, and
                         // DBNull.ToString() is an empty string.
@@ -221,16 +221,16 @@ namespace UI.Reports
                         row["emp_Name"]=new EmployeeName(){emp_firstname=fname,emp_lastname=lname}.Fullname;
                         if (row["emp_genderi"] != null)
                         {
-                            string gi=row["emp_genderi"].ToString();
-                            int gii=0;
+                            string genderText=row["emp_genderi"].ToString();
+                            int gender=0;
                             // A blank or non-numeric gender, like values other than 0 and 1,
                             // leaves emp_gender empty.
-                            if (!int.TryParse(gi,out gii)) gii = -1;
-                            if (gii == 1)
+                            if (!int.TryParse(genderText,out gender)) gender = -1;
+                            if (gender == 1)
                             {
                                 row["emp_gender"] = GetText("GenderGirl");
                             }
-                            else if (gii == 0)
+                            else if (gender == 0)
                             {
                                 row["emp_gender"] = GetText("GenderBoy");
                             }
