@@ -28,7 +28,7 @@ namespace UI.Reports
     {
         private System.ComponentModel.IContainer components;
 
-        private BelviFen.BLL.HR.EmployeeBLL empBll = new BelviFen.BLL.HR.EmployeeBLL();
+        private EmployeeBLL empBll = new EmployeeBLL();
 
         protected override ReportMenu MenuType
         {
@@ -193,8 +193,7 @@ namespace UI.Reports
                     // Each row's share of the progress range, truncated. For example, a maximum of
                     // 100 over 0.2–0.6 with 40 rows gives 1 per row. With 200 rows it gives 0.2,
                     // which truncates to 0. list.Count is at least 1 here.
-                    double value = base.ProgressMaximumValue * (end - begin) / list.Count;
-                    int pv = (int)value;
+                    int progressStep = (int)(base.ProgressMaximumValue * (end - begin) / list.Count);
                     foreach (DataRow row in list)
                     {
                         // The typed DateTime column, when present and set, replaces the text date
@@ -240,8 +239,7 @@ namespace UI.Reports
                         // added. Blobs of 10 bytes or fewer are skipped.
                         try
                         {
-                            byte[] photo = null;
-                            photo = (byte[])row["emp_photob"];
+                            byte[] photo = (byte[])row["emp_photob"];
                             if (photo != null && photo.Length > 10)
                             {
                                 row["emp_photo"] = System.Drawing.Image.FromStream(new System.IO.MemoryStream(photo));
@@ -253,7 +251,7 @@ namespace UI.Reports
                         // Every row gets PID 1 so it matches a parent PID value.
                         row["PID"] = 1;
                         dt.Rows.Add(row.ItemArray);
-                        base.ProgressIncrement(pv);
+                        base.ProgressIncrement(progressStep);
                     }
                 }
                 // The table needs an "id" column, and adding the constraint throws if loaded rows
