@@ -447,11 +447,11 @@ namespace UI.Reports
 
             string cmpName = string.Empty;
             bool hasLogo = false;
-            Image Logo = null;
-            Company cmp = BelviFen.Global.Utilities.CompanyLogo.Get(ref cmpName, ref Logo, ref hasLogo);
+            Image logo = null;
+            Company cmp = BelviFen.Global.Utilities.CompanyLogo.Get(ref cmpName, ref logo, ref hasLogo);
 
             // A null is stored when the company has no logo, so reports never show a stale image.
-            dr.SetDataRowValue("CompanyLogo", hasLogo ? Logo : null);
+            dr.SetDataRowValue("CompanyLogo", hasLogo ? logo : null);
             dr.SetDataRowValue("CompanyName", cmpName);
             dr.SetDataRowValue("CompanyWebSite", cmp.cmp_website);
             dr.SetDataRowValue("CompanyAddr", cmp.cmp_address1);
@@ -540,18 +540,18 @@ namespace UI.Reports
         {
             List<RepTemplate> ret = new List<RepTemplate>();
             List<string> templates = ResourceExtend.GetReportTemplates();
-            foreach (string str in templates)
+            foreach (string name in templates)
             {
                 // Resource names are split on '_' and the second part must equal the numeric
                 // data-source value, e.g. "rep_1_2" matches only when (int)rds is 1.
-                string[] ttk = str.Split('_');//rep_1_2
-                if (ttk.Length > 1)
+                string[] parts = name.Split('_');//rep_1_2
+                if (parts.Length > 1)
                 {
-                    if (ttk[1] == ((int)rds).ToString())
+                    if (parts[1] == ((int)rds).ToString())
                     {
                         // The "$" prefix on FileName marks an embedded template; OnDeleteTemplate,
                         // OnSaveTemplate, OnDesignCard and GetReportTemplate rely on it.
-                        ret.Add(new RepTemplate() { ID = 0, Name = GetText(str, str), Template = ResourceExtend.GetTemplate(str), DataSourceType = rds, TemplateType = TemplateType.Embedded, TemplateTypeDes = GetText(TemplateType.Embedded.ToString(), ""), FileName = "$" + str });
+                        ret.Add(new RepTemplate() { ID = 0, Name = GetText(name, name), Template = ResourceExtend.GetTemplate(name), DataSourceType = rds, TemplateType = TemplateType.Embedded, TemplateTypeDes = GetText(TemplateType.Embedded.ToString(), ""), FileName = "$" + name });
                     }
                 }
             }
