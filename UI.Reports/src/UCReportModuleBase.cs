@@ -764,13 +764,9 @@ namespace UI.Reports
         private void btnDesignTemplate1_Click(object sender, EventArgs e)
         {
             object row = this.dGVFixedTemplate1.GetFocusedRow();
-            if (row is RepTemplate)
+            if (row is RepTemplate template)
             {
-                RepTemplate template = row as RepTemplate;
-                if (template != null)
-                {
-                    OnDesignTemplate(template);
-                }
+                OnDesignTemplate(template);
             }
         }
 
