@@ -612,16 +612,16 @@ namespace UI.Reports
 
         private void comDBSource2_SelectedValueChanged(object sender, EventArgs e)
         {
-            List<BaseReport> lstRepTemplate = new List<BaseReport>();
+            List<BaseReport> lstReports = new List<BaseReport>();
             ReportDataSource rds = GetDataSourceType2();
             // A non-positive source leaves the dynamic grid with its old rows.
             if ((int)rds > 0)
             {
-                lstRepTemplate.AddRange(GetDynamicTableReport(rds));
-                lstRepTemplate.AddRange(GetDynamicCardReport(rds));
+                lstReports.AddRange(GetDynamicTableReport(rds));
+                lstReports.AddRange(GetDynamicCardReport(rds));
                 this.gColTitle1.FieldName = "reportName";
                 this.gColType1.FieldName = "DynamicTypeDes";
-                this.dGCDynamicTemplates.DataSource = lstRepTemplate;
+                this.dGCDynamicTemplates.DataSource = lstReports;
             }
         }
 
