@@ -3938,7 +3938,7 @@ namespace UI.Reports
         /// Builds and previews a user-built report for a card. The template comes from the card,
         /// the dates from the card or the filter, and totals and counts from GetDataSource.
         /// </summary>
-        protected override void ViewDynamicTemplate1(CardEntity card, BaseFilterClass filter)
+        protected override void ViewDynamicTableReport(CardEntity card, BaseFilterClass filter)
         {
             // The bar maximum is 10,000,000, which the fractions passed to GetDataSource are
             // scaled by.

@@ -1172,11 +1172,11 @@ namespace UI.Reports
                         break;
 
                     case TemplateMode.DynamicTable:
-                        ViewDynamicTemplate1(ce, filter);
+                        ViewDynamicTableReport(ce, filter);
                         break;
 
                     case TemplateMode.DynamicCard:
-                        ViewDynamicTemplate2(ce, filter);
+                        ViewDynamicCardReport(ce, filter);
                         break;
                 }
             }
@@ -1382,11 +1382,11 @@ namespace UI.Reports
             }
         }
 
-        protected virtual void ViewDynamicTemplate1(CardEntity card, BaseFilterClass filter)
+        protected virtual void ViewDynamicTableReport(CardEntity card, BaseFilterClass filter)
         {
         }
 
-        protected virtual void ViewDynamicTemplate2(CardEntity card, BaseFilterClass filter)
+        protected virtual void ViewDynamicCardReport(CardEntity card, BaseFilterClass filter)
         {
         }
 

@@ -737,7 +737,7 @@ namespace UI.Reports
         /// <summary>
         /// 报表统计
         /// </summary>
-        protected override void ViewDynamicTemplate2(CardEntity card, BaseFilterClass filter)
+        protected override void ViewDynamicCardReport(CardEntity card, BaseFilterClass filter)
         {
             //显示进度条
             ProgressVisible = true;
